@@ -17,7 +17,8 @@ namespace GalneTix
             AMBIENT_TEMPERATURE,
             STREAM_DATA = 0x0f,
             
-            AMMETER = 0x20
+            AMMETER = 0x20,
+            ACCELERO_METER = ACCELEROMETER, GYRO = GYROSCOPE, MAG = MAGNETIC_FIELD, READ_CURRENT = AMMETER,
         };
 
         public String Name { get; protected set; }
@@ -393,7 +394,7 @@ namespace GalneTix
                 return;
             }
             ms.Position = 1;
-            while (ms.Read(bytes, 0, 1) != 0)
+            while (ms.Position < ms.Length - 1 && ms.Read(bytes, 0, 1) != 0)   // the last byte is the sum, not a packet type
             {
                 try
                 {

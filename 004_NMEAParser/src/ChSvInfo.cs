@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SatelliteType = NMEA_Parser.Satellite.TYPE;
 namespace NMEA_Parser
 {
     public class ChSvInfo : StringConverter

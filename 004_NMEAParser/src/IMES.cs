@@ -9,7 +9,8 @@ namespace NMEA_Parser
         {
             IDS,
             IDM,
-            QUANTITY
+            QUANTITY,
+            MT_233 = IDS, MT_114 = IDM,
         }
         public UTC CTime { get; private set; }
         public int Prn { get; private set; }

@@ -1,5 +1,6 @@
 using System;
-using Parser;
+using GNSS = NMEA_Parser.Parser.GNSS;
+using SentenceType = NMEA_Parser.Parser.TYPE;
 
 namespace NMEA_Parser
 {

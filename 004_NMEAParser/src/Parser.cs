@@ -47,7 +47,8 @@ namespace NMEA_Parser
             PSPLD,
             PSSCR,
             PSZDA,
-            QUANTITY
+            QUANTITY,
+            PRACTICAL_ACTIVITY_MONITOR = PSSCR,
 
         };
         public enum TTFF
@@ -55,7 +56,8 @@ namespace NMEA_Parser
             GGA = 0,
             IMM,
             IMP,
-            QUANTITY
+            QUANTITY,
+            GPS = GGA, TTFF_GPS = GGA, TTFF_IMM = IMM, TTFF_IMP = IMP,
         };
         /****** SvId Constant (1 ~ 202, 255) ******/
         public const int QZS_CA_SVID_MIN        = 1;
@@ -265,7 +267,7 @@ namespace NMEA_Parser
                 {
                     arrayType[(int)TYPE.QZQSA] = true;
                 }
-                else if (header.Equals("QZGSA") || header.Equals("QZGSA"))
+                else if (header.Equals("QZGSA") || header.Equals("GQGSA"))
                 {
                     arrayType[(int)TYPE.QZGSA] = true;
                 }
@@ -335,6 +337,12 @@ namespace NMEA_Parser
                 }
                 else if( header.IndexOf("GNS") > 0 ) {
                     arrayType[(int)TYPE.GNS] = true;
+                }
+                else if( header.IndexOf("GLL") > 0 ) {
+                    arrayType[(int)TYPE.GLL] = true;
+                }
+                else if( header.IndexOf("VTG") > 0 ) {
+                    arrayType[(int)TYPE.VTG] = true;
                 }
                 if (arrayType[(int)this.Target])
                 {

@@ -21,6 +21,10 @@ namespace NMEA_Parser
             BDS,
             GALILEO,
             MAX,
+            SIM,
+            // the program's spellings of the types above
+            UNKNOWN = NONE, NON = NONE, GP = GPS, GL = GLONASS, BEIDOU = BDS, BD = BDS, SBAS = WAAS, WAS = WAAS, GAL = GALILEO,
+            QZSS = QZS_CA, QZSS_L1CA = QZS_CA, MICHIBIKI = QZS, QZSS_L1S_MADOCA = QZS, QZSS_LEX = QZS_SAIF, QZSS_L1S = QZS_SAIF,
         };
         public TYPE Type { get; private set; }
         public int Prn { get; private set; }

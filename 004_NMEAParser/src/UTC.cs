@@ -248,12 +248,12 @@ namespace NMEA_Parser
                 // Every year divisible by 4 is treated as a leap year.
                 if (Year % 4 == 0)
                 {
-                    r_tmp = (long)min_days[Month - 1] * 24 * 3600;
+                    r_tmp = (long)min_days[Month - 1] * 24;
                     max_min = 366;
                 }
                 else
                 {
-                    r_tmp = (long)max_days[Month - 1] * 24 * 3600;
+                    r_tmp = (long)max_days[Month - 1] * 24;
                     max_min = 365;
                 }
             }

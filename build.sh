@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds every part (GNSSMonitor.sln) and runs the tests under Mono.
+# Prints the tests' count as "N passed, N failed" on a line of its own; exits non-zero on a failure.
+set -eu
+cd "$(dirname "$0")"
+dotnet build GNSSMonitor.sln -nologo -v q -clp:ErrorsOnly
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+status=0
+MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml || status=$?
+passed=$(grep -o 'passed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
+failed=$(grep -o 'failed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
+echo "${passed:-0} passed, ${failed:-0} failed"
+exit $status
