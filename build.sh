@@ -5,6 +5,16 @@ set -eu
 cd "$(dirname "$0")"
 dotnet build GNSSMonitor.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# the window tests need a display; settings land in a folder of the tests' own
+if [ -z "${DISPLAY:-}" ]; then
+  Xvfb :77 -screen 0 1600x1200x24 >/dev/null 2>&1 &
+  xvfb=$!
+  trap 'kill $xvfb' EXIT
+  export DISPLAY=:77
+  sleep 1
+fi
+export XDG_DATA_HOME="$PWD/tests/bin/data"
+rm -rf "$XDG_DATA_HOME"
 status=0
 MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml || status=$?
 passed=$(grep -o 'passed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)

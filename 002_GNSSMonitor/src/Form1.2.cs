@@ -57,27 +57,23 @@ namespace GNSS_Monitor
         private Dictionary<Packet.TYPE, SensorData> sensorDataDict = new Dictionary<Packet.TYPE, SensorData>
         {
             {
-                Packet.TYPE._DATA,
+                Packet.TYPE.ACCELEROMETER,
                 new SensorData()
             },
             {
-                Packet.TYPE._I_SIGMA,
+                Packet.TYPE.GYROSCOPE,
                 new SensorData()
             },
             {
-                Packet.TYPE._I_WIDTH,
+                Packet.TYPE.MAGNETIC_FIELD,
                 new SensorData()
             },
             {
-                Packet.TYPE._Q_SIGMA,
+                Packet.TYPE.PRESSURE,
                 new SensorData()
             },
             {
-                Packet.TYPE._Q_WIDTH,
-                new SensorData()
-            },
-            {
-                Packet.TYPE._IQ_ANGLE,
+                Packet.TYPE.AMMETER,
                 new SensorData()
             }
         };
@@ -214,11 +210,11 @@ namespace GNSS_Monitor
             // form.
             Form1.instance = this;
             this.DoubleBuffered = true;
-            Form1.numRightDiagram = Form1.MONITOR.SAT;
-            Form1.numLeftDiagram = Form1.MONITOR.POS;
-            Form1.Move_ok = false;
-            Form1.IsUpdateNmeaTextBox = true;
-            Form1.IsReplyDone = true;
+            this.numRightDiagram = Form1.MONITOR.SAT;
+            this.numLeftDiagram = Form1.MONITOR.POS;
+            this.Move_ok = false;
+            this.IsUpdateNmeaTextBox = true;
+            this.IsReplyDone = true;
             for (int i = 0; i < 4; i++)
             {
                 this.nmea[i] = new Parser();
@@ -230,10 +226,10 @@ namespace GNSS_Monitor
             {
                 this.IsUpdateStatusBar[j] = true;
             }
-            Form1.toolTips = new ToolTip[8];
+            this.toolTips = new ToolTip[8];
             for (int k = 0; k < 8; k++)
             {
-                Form1.toolTips[k] = new ToolTip();
+                this.toolTips[k] = new ToolTip();
             }
             for (int l = 0; l < 25; l++)
             {
@@ -245,7 +241,7 @@ namespace GNSS_Monitor
             }
             // labelGraphArrayL/R hold the same five scale labels as labelArray_SCALE_L/R plus the
             // unit and title labels. A change made through one array shows through the other.
-            Form1.labelArray_SCALE_L = new Label[]
+            this.labelArray_SCALE_L = new Label[]
             {
                 this.label_SCALE_L_0,
                 this.label_SCALE_L_1,
@@ -253,7 +249,7 @@ namespace GNSS_Monitor
                 this.label_SCALE_L_3,
                 this.label_SCALE_L_4
             };
-            Form1.labelArray_SCALE_R = new Label[]
+            this.labelArray_SCALE_R = new Label[]
             {
                 this.label_SCALE_R_0,
                 this.label_SCALE_R_1,
@@ -261,7 +257,7 @@ namespace GNSS_Monitor
                 this.label_SCALE_R_3,
                 this.label_SCALE_R_4
             };
-            Form1.labelGraphArrayL = new Label[]
+            this.labelGraphArrayL = new Label[]
             {
                 this.label_SCALE_L_0,
                 this.label_SCALE_L_1,
@@ -271,7 +267,7 @@ namespace GNSS_Monitor
                 this.label_LEFT_UNIT,
                 this.label_GRAPH_TITLE_LEFT
             };
-            Form1.labelGraphArrayR = new Label[]
+            this.labelGraphArrayR = new Label[]
             {
                 this.label_SCALE_R_0,
                 this.label_SCALE_R_1,
@@ -281,7 +277,7 @@ namespace GNSS_Monitor
                 this.label_RIGHT_UNIT,
                 this.label_GRAPH_TITLE_RIGHT
             };
-            Form1.textBoxChannelArray = new TextBox[]
+            this.textBoxChannelArray = new TextBox[]
             {
                 this.textBox_CH_00,
                 this.textBox_CH_01,
@@ -300,7 +296,7 @@ namespace GNSS_Monitor
                 this.textBox_CH_14,
                 this.textBox_CH_15
             };
-            Form1.textBoxLvlArrayR = new TextBox[]
+            this.textBoxLvlArrayR = new TextBox[]
             {
                 this.textBox_LVL_00_R,
                 this.textBox_LVL_01_R,
@@ -319,7 +315,7 @@ namespace GNSS_Monitor
                 this.textBox_LVL_14_R,
                 this.textBox_LVL_15_R
             };
-            Form1.textBoxLvlArrayL = new TextBox[]
+            this.textBoxLvlArrayL = new TextBox[]
             {
                 this.textBox_LVL_00_L,
                 this.textBox_LVL_01_L,
@@ -347,12 +343,12 @@ namespace GNSS_Monitor
             System.Resources.ResourceManager o = GNSS_Monitor.Properties.Resources.ResourceManager;
             this.Icon = ((Icon)o.GetObject("GNSS_Monitor" + Form1.EXTENSION_NAME));
             // The shared timer ticks every 10 ms.
-            Form1.timer.Interval = 10;
-            Form1.timer.Enabled = true;
+            this.timer.Interval = 10;
+            this.timer.Enabled = true;
             this.initUserButton();
             System.Reflection.Assembly assembly = base.GetType().Assembly;
             Version version = assembly.GetName().Version;
-            Form1.VersionName = string.Format("{1}.{2}.{3}.{4}", new object[]
+            this.VersionName = string.Format("{1}.{2}.{3}.{4}", new object[]
             {
                 assembly.FullName,
                 version.Major,
@@ -360,14 +356,14 @@ namespace GNSS_Monitor
                 version.Build,
                 version.Revision
             });
-            this.Text = this.Text + " " + Form1.VersionName;
+            this.Text = this.Text + " " + this.VersionName;
             this.comboBox_PLOT_SCALE.Text = this.comboBox_PLOT_SCALE.GetItemText(this.comboBox_PLOT_SCALE.Items[1]);
             // The combo index is the MONITOR value minus 1, so MONITOR values must start at 1 and
             // follow the combo's item order.
-            this.comboBox_NAVIGATION_LEFT.SelectedIndex = (int)Form1.numLeftDiagram - 1;
-            this.comboBox_NAVIGATION_RIGHT.SelectedIndex = (int)Form1.numRightDiagram - 1;
+            this.comboBox_NAVIGATION_LEFT.SelectedIndex = (int)this.numLeftDiagram - 1;
+            this.comboBox_NAVIGATION_RIGHT.SelectedIndex = (int)this.numRightDiagram - 1;
             this.loadSettingFile();
-            this.formPort.LoadSetting(Form1.settingFile);
+            this.formPort.LoadSetting(this.settingFile);
             this.formPort.SetPort(this.serialPort1);
             this.toolStripComboBox_NMEA_SENTENCE.SelectedIndex = 0;
             FormLocation.OnCreateLocation();
@@ -395,7 +391,7 @@ namespace GNSS_Monitor
             int value;
             // The stored value is an index into the target menu items and defaults to 3. The click
             // handler is invoked directly with null event args.
-            if (int.TryParse(Form1.settingFile.GetValue(SECTION_NAME, Form1.TARGET_NAME, "3"), out value))
+            if (int.TryParse(this.settingFile.GetValue(SECTION_NAME, Form1.TARGET_NAME, "3"), out value) && value < this.toolStripMenuItem_TARGET.DropDownItems.Count)
             {
                 this.toolStripMenuItem_TARGET_Click(this.toolStripMenuItem_TARGET.DropDownItems[value], null);
             }
@@ -403,7 +399,7 @@ namespace GNSS_Monitor
             // are always set to opposite states.
             Action<string, ToolStripMenuItem, ToolStripMenuItem> action = delegate(string key, ToolStripMenuItem nmea, ToolStripMenuItem i2cbinary)
             {
-                if (Form1.settingFile.GetValue(SECTION_NAME, key, "True") == "True")
+                if (this.settingFile.GetValue(SECTION_NAME, key, "True") == "True")
                 {
                     nmea.Checked = true;
                     i2cbinary.Checked = false;
@@ -416,8 +412,8 @@ namespace GNSS_Monitor
             action(TARGET_GEN3_TS_NMEA, this.toolStripMenuItem_GEN3_TS_NMEA, this.toolStripMenuItem_GEN3_TS_I2CBINARY);
             action(TARGET_GEN3_ES_NMEA, this.toolStripMenuItem_GEN3_ES_NMEA, this.toolStripMenuItem_GEN3_ES_I2CBINARY);
             this.setKoichiroFlag();
-            bool value2 = Form1.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_CHECKED, "True") == "True";
-            bool value3 = Form1.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_AUTO_ADJUST_NAME, "False") == "True";
+            bool value2 = this.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_CHECKED, "True") == "True";
+            bool value3 = this.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_AUTO_ADJUST_NAME, "False") == "True";
             // When both options are stored as on, auto-adjust wins and the fixed timeout is turned
             // off.
             if (value2 && value3)
@@ -426,7 +422,7 @@ namespace GNSS_Monitor
             }
             this.toolStripMenuItem_NMEA_TIMEOUT.Checked = value2;
             this.toolStripMenuItem_NMEA_TIMEOUT_AUTO_ADJUST.Checked = value3;
-            if (int.TryParse(Form1.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_VALUE, "100"), out value))
+            if (int.TryParse(this.settingFile.GetValue(SECTION_NAME, NMEA_TIMEOUT_VALUE, "100"), out value))
             {
                 this.toolStripTextBox_NMEA_TIMEOUT.Text = value.ToString();
             }
@@ -441,9 +437,9 @@ namespace GNSS_Monitor
             }
             // Created before the saved connection is restored, so ConnectPort already sees
             // formTTFF and the loaded settings.
-            Form1.formTTFF = new FormTTFF(this, Form1.TargetBD);
+            this.formTTFF = new FormTTFF(this, this.TargetBD);
             bool value4;
-            if (bool.TryParse(Form1.settingFile.GetValue(SECTION_NAME, Form1.CONNECT_STATE, "False"), out value4))
+            if (bool.TryParse(this.settingFile.GetValue(SECTION_NAME, Form1.CONNECT_STATE, "False"), out value4))
             {
                 if (value4)
                 {
@@ -586,14 +582,14 @@ namespace GNSS_Monitor
             this.pictureBox_IMAGE.Size = new System.Drawing.Size(OBBEVIK_WIDTH, (int)((float)OBBEVIK_WIDTH * 0.8705882352941177));
             this.pictureBox_IMAGE.Visible = true;
             num += this.pictureBox_IMAGE.Height;
-            this.checkBox_OBBEVIK_UTC.Visible = true;
-            this.checkBox_OBBEVIK_UTC.Location = new System.Drawing.Point(OBBEVIK_WIDTH - this.checkBox_OBBEVIK_UTC.Size.Width, num);
-            this.label_OBBEVIK_UTC.Visible = true;
-            this.label_OBBEVIK_UTC.Location = new System.Drawing.Point(OBBEVIK_MERGIN_WIDTH + 5, num);
-            this.richTextBox_OBBEVIK_UTC.Visible = true;
-            this.richTextBox_OBBEVIK_UTC.Location = new System.Drawing.Point(this.label_OBBEVIK_UTC.Size.Width + OBBEVIK_MERGIN_WIDTH + 5, num);
-            this.richTextBox_OBBEVIK_UTC.Size = new System.Drawing.Size(OBBEVIK_WIDTH - this.label_OBBEVIK_UTC.Size.Width - OBBEVIK_MERGIN_WIDTH * 2 + 5, this.richTextBox_OBBEVIK_UTC.Size.Height);
-            num += this.richTextBox_OBBEVIK_UTC.Height + 10;
+            this.checkBox_STEF_UTC.Visible = true;
+            this.checkBox_STEF_UTC.Location = new System.Drawing.Point(OBBEVIK_WIDTH - this.checkBox_STEF_UTC.Size.Width, num);
+            this.label_STEF_UTC.Visible = true;
+            this.label_STEF_UTC.Location = new System.Drawing.Point(OBBEVIK_MERGIN_WIDTH + 5, num);
+            this.richTextBox_STEF_UTC.Visible = true;
+            this.richTextBox_STEF_UTC.Location = new System.Drawing.Point(this.label_STEF_UTC.Size.Width + OBBEVIK_MERGIN_WIDTH + 5, num);
+            this.richTextBox_STEF_UTC.Size = new System.Drawing.Size(OBBEVIK_WIDTH - this.label_STEF_UTC.Size.Width - OBBEVIK_MERGIN_WIDTH * 2 + 5, this.richTextBox_STEF_UTC.Size.Height);
+            num += this.richTextBox_STEF_UTC.Height + 10;
             this.richTextBox_LOG.Font = new System.Drawing.Font("MS UI Gothic", 12.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.richTextBox_LOG.Location = new System.Drawing.Point(OBBEVIK_MERGIN_WIDTH / 4, num);
             this.richTextBox_LOG.Size = new System.Drawing.Size(OBBEVIK_WIDTH - OBBEVIK_MERGIN_WIDTH / 2, OBBEVIK_HEIGHT - num - OBBEVIK_MERGIN_WIDTH / 2);
@@ -625,8 +621,8 @@ namespace GNSS_Monitor
         /// </summary>
         public void Form1_Closing(object sender, FormClosingEventArgs e)
         {
-            Form1.setClsoeFlag();
-            if (Form1.getSerialReceivedFlag())
+            this.setClsoeFlag();
+            if (this.getSerialReceivedFlag())
             {
                 System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
                 t.Interval = BASE_VEL;
@@ -639,20 +635,20 @@ namespace GNSS_Monitor
                 e.Cancel = true;
                 return;
             }
-            Form1.settingFile.SetValue(SECTION_NAME, Form1.TARGET_NAME, ((int)Form1.TargetBD).ToString());
-            Form1.settingFile.SetValue(SECTION_NAME, TARGET_GEN2_NMEA, this.toolStripMenuItem_GEN2_NMEA.Checked.ToString());
-            Form1.settingFile.SetValue(SECTION_NAME, TARGET_GEN3_TS_NMEA, this.toolStripMenuItem_GEN3_TS_NMEA.Checked.ToString());
-            Form1.settingFile.SetValue(SECTION_NAME, TARGET_GEN3_ES_NMEA, this.toolStripMenuItem_GEN3_ES_NMEA.Checked.ToString());
+            this.settingFile.SetValue(SECTION_NAME, Form1.TARGET_NAME, ((int)this.TargetBD).ToString());
+            this.settingFile.SetValue(SECTION_NAME, TARGET_GEN2_NMEA, this.toolStripMenuItem_GEN2_NMEA.Checked.ToString());
+            this.settingFile.SetValue(SECTION_NAME, TARGET_GEN3_TS_NMEA, this.toolStripMenuItem_GEN3_TS_NMEA.Checked.ToString());
+            this.settingFile.SetValue(SECTION_NAME, TARGET_GEN3_ES_NMEA, this.toolStripMenuItem_GEN3_ES_NMEA.Checked.ToString());
             // Saved while the port is still open, so a port connected at exit is reopened on the
             // next start by Form1_Load.
-            Form1.settingFile.SetValue(SECTION_NAME, Form1.CONNECT_STATE, this.serialPort1.IsOpen.ToString());
-            Form1.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_CHECKED, this.toolStripMenuItem_NMEA_TIMEOUT.Checked.ToString());
-            Form1.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_VALUE, this.toolStripTextBox_NMEA_TIMEOUT.Text);
-            Form1.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_AUTO_ADJUST_NAME, this.toolStripMenuItem_NMEA_TIMEOUT_AUTO_ADJUST.Checked.ToString());
+            this.settingFile.SetValue(SECTION_NAME, Form1.CONNECT_STATE, this.serialPort1.IsOpen.ToString());
+            this.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_CHECKED, this.toolStripMenuItem_NMEA_TIMEOUT.Checked.ToString());
+            this.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_VALUE, this.toolStripTextBox_NMEA_TIMEOUT.Text);
+            this.settingFile.SetValue(SECTION_NAME, NMEA_TIMEOUT_AUTO_ADJUST_NAME, this.toolStripMenuItem_NMEA_TIMEOUT_AUTO_ADJUST.Checked.ToString());
             this.controlFormList.Clear();
-            if (Form1.formTerminalAddPort != null)
+            if (this.formTerminalAddPort != null)
             {
-                Form1.formTerminalAddPort = null;
+                this.formTerminalAddPort = null;
             }
             // "@ver" is sent before disconnecting. Any exception from sending or disconnecting is
             // swallowed so the settings flush below still runs.
@@ -668,9 +664,9 @@ namespace GNSS_Monitor
             {
             }
             // The settings file is written only when something changed.
-            if (Form1.settingFile.IsDirty)
+            if (this.settingFile.IsDirty)
             {
-                Form1.settingFile.Flush();
+                this.settingFile.Flush();
             }
         }
 
@@ -756,11 +752,11 @@ namespace GNSS_Monitor
         /// </summary>
         private int getMapCount()
         {
-            if (Form1.formMap == null)
+            if (this.formMap == null)
             {
                 return 1;
             }
-            return Form1.formMap.NumFile;
+            return this.formMap.NumFile;
         }
 
         /// <summary>
@@ -798,15 +794,15 @@ namespace GNSS_Monitor
             if (1 == processesByName.Length)
             {
                 this.Text += " [Server]";
-                Form1.PipeCommand = new string[8];
-                Form1.PipeServer = new BackgroundWorker[8];
+                this.PipeCommand = new string[8];
+                this.PipeServer = new BackgroundWorker[8];
                 for (int j = 0; j < 8; j++)
                 {
-                    Form1.PipeServer[j] = new BackgroundWorker();
-                    Form1.PipeServer[j].DoWork += new DoWorkEventHandler(this.backgroundWorker_SERVER_DoWork);
+                    this.PipeServer[j] = new BackgroundWorker();
+                    this.PipeServer[j].DoWork += new DoWorkEventHandler(this.backgroundWorker_SERVER_DoWork);
                     // Each worker receives its own index 0..7 as its argument. It must match the
                     // slot it reads in PipeCommand.
-                    Form1.PipeServer[j].RunWorkerAsync(j);
+                    this.PipeServer[j].RunWorkerAsync(j);
                 }
                 return;
             }
@@ -820,11 +816,11 @@ namespace GNSS_Monitor
         /// </summary>
         public void SendCommand(string cmd)
         {
-            if (Form1.PipeServer != null)
+            if (this.PipeServer != null)
             {
                 for (int i = 0; i < 8; i++)
                 {
-                    Form1.PipeCommand[i] = cmd;
+                    this.PipeCommand[i] = cmd;
                 }
                 this.UpdateNamedpipeStatusBar(cmd);
             }
@@ -851,45 +847,45 @@ namespace GNSS_Monitor
             }
             if (form is FormTerminal)
             {
-                Form1.formTerminal = null;
+                this.formTerminal = null;
                 this.toolStripMenuItem_TERMINAL.Checked = false;
             }
             else if (form is FormTerminalAddPort)
             {
-                Form1.formTerminalAddPort = null;
+                this.formTerminalAddPort = null;
                 this.toolStripMenuItem_TERMINAL2.Checked = false;
             }
             else if (form is FormPlayback)
             {
-                Form1.formPlayback = null;
+                this.formPlayback = null;
                 this.setEnable();
             }
             else if (form is FormMap)
             {
-                Form1.formMap = null;
+                this.formMap = null;
                 this.toolStripMenuItem_MAP.Checked = false;
             }
             else if (form is FormNumPointGE)
             {
-                Form1.NumPointGE = null;
+                this.NumPointGE = null;
                 this.toolStripMenuItem_GOOGLE_EARTH.Checked = false;
             }
             else if (form is FormAutoControl)
             {
-                Form1.serialDataRecieveHacker = null;
+                this.serialDataRecieveHacker = null;
                 this.toolStripMenuItem_AUTO_CONTROL.Checked = false;
             }
             else if (form is FormOperatingModeSetting)
             {
-                Form1.toolStripMenuItem_OPERATING_MODE_SETTING.Checked = false;
+                this.toolStripMenuItem_OPERATING_MODE_SETTING.Checked = false;
             }
             else if (form is FormNmeaSetting)
             {
-                Form1.toolStripMenuItem_NMEA_SETTING.Checked = false;
+                this.toolStripMenuItem_NMEA_SETTING.Checked = false;
             }
             else if (form is FormPVTLogSetting)
             {
-                Form1.toolStripMenuItem_PVT_LOG.Checked = false;
+                this.toolStripMenuItem_PVT_LOG.Checked = false;
             }
             else if (form is FormSensor)
             {
@@ -897,15 +893,15 @@ namespace GNSS_Monitor
             }
             else if (form is FormCurrent)
             {
-                Form1.toolStripMenuItem_CURRENT.Checked = false;
+                this.toolStripMenuItem_CURRENT.Checked = false;
             }
             else if (form is FormAssist)
             {
-                Form1.toolStripMenuItem_ASSIST.Checked = false;
+                this.toolStripMenuItem_ASSIST.Checked = false;
             }
             else if (form is FormSpectrumGEN2)
             {
-                Form1.toolStripMenuItem_NOISE_TESTING_GEN2.Checked = false;
+                this.toolStripMenuItem_NOISE_TESTING_GEN2.Checked = false;
             }
             // Every registration keyed by the form's Name is dropped, including its "_Line" text
             // receiver. A form registered under any other key stays registered after it closes.
@@ -966,26 +962,26 @@ namespace GNSS_Monitor
         {
             if (this.toolStripMenuItem_MAP.Checked)
             {
-                Form1.formMap = new FormMap(this);
-                Form1.formMap.InitMapData();
-                Form1.formMap.Show();
-                if (Form1.formMap.NumUserMap != 0)
+                this.formMap = new FormMap(this);
+                this.formMap.InitMapData();
+                this.formMap.Show();
+                if (this.formMap.NumUserMap != 0)
                 {
                     string filename = ".\\Bitmap\\";
-                    string[] array = Form1.formMap.UserMap[0].Split(new char[]
+                    string[] array = this.formMap.UserMap[0].Split(new char[]
                     {
                         ' '
                     });
                     filename += array[5];
-                    Form1.formMap.pictureBox.Image = System.Drawing.Image.FromFile(filename);
-                    Form1.formMap.comboBox_PortNumber_SelectionChangeCommitted_Common(10);
+                    this.formMap.pictureBox.Image = System.Drawing.Image.FromFile(filename);
+                    this.formMap.comboBox_PortNumber_SelectionChangeCommitted_Common(10);
                     return;
                 }
             }
             else
             {
-                Form1.formMap.Dispose();
-                Form1.formMap = null;
+                this.formMap.Dispose();
+                this.formMap = null;
             }
         }
 
@@ -997,29 +993,29 @@ namespace GNSS_Monitor
         {
             if (this.toolStripMenuItem_TERMINAL.Checked)
             {
-                Form1.formTerminal = new FormTerminal(this);
-                Form1.formTerminal.SetColor(this.TerminalColor);
-                Form1.formTerminal.Show();
+                this.formTerminal = new FormTerminal(this);
+                this.formTerminal.SetColor(this.TerminalColor);
+                this.formTerminal.Show();
                 return;
             }
-            Form1.formTerminal.Dispose();
-            Form1.formTerminal = null;
+            this.formTerminal.Dispose();
+            this.formTerminal = null;
         }
 
         public void toolStripMenuItem_DEBUG_TERMINAL_Click(object sender, System.EventArgs e)
         {
             if (this.toolStripMenuItem_TERMINAL2.Checked)
             {
-                Form1.formTerminalAddPort = new FormTerminalAddPort(this);
+                this.formTerminalAddPort = new FormTerminalAddPort(this);
                 string name = FormTerminalAddPort.NAME;
                 // Add throws if a form with this NAME is still registered. CloseChildForm removes
                 // the entry when the form closes.
-                this.controlFormList.Add(name, Form1.formTerminalAddPort);
-                Form1.formTerminalAddPort.Show();
+                this.controlFormList.Add(name, this.formTerminalAddPort);
+                this.formTerminalAddPort.Show();
                 return;
             }
-            Form1.formTerminalAddPort.Dispose();
-            Form1.formTerminalAddPort = null;
+            this.formTerminalAddPort.Dispose();
+            this.formTerminalAddPort = null;
         }
     }
 }

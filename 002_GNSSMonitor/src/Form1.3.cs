@@ -8,7 +8,7 @@ using System.IO.Ports;
 using System.Net.NetworkInformation;
 using System.Security;
 using System.Windows.Forms;
-using LuaInterface;
+using NLua;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -251,7 +251,7 @@ namespace GNSS_Monitor
         private void ControlLabel()
         {
             // STEF mode always uses the fix colour, whatever the fix state.
-            if (nmea[0].Fix.IsFixed() || Form1.IsSTEF)
+            if (nmea[0].Fix.IsFixed() || Form1.IsOBBEVIK)
             {
                 ControlLabel_Color(Form1.Color_FIX_LABEL);
             }
@@ -487,7 +487,7 @@ namespace GNSS_Monitor
             }
 
 
-            if (nmea[0].Fix.IsFixed() || Form1.IsSTEF)
+            if (nmea[0].Fix.IsFixed() || Form1.IsOBBEVIK)
             {
                 // The colour is set only when it differs, so an unchanged state does not reassign
                 // it on every update.
@@ -799,7 +799,7 @@ namespace GNSS_Monitor
         private void CreatePosDiagram()
         {
             double Scale = 0.0;
-            if (nmea[0].Fix.IsFixed() || Form1.IsSTEF)
+            if (nmea[0].Fix.IsFixed() || Form1.IsOBBEVIK)
             {
                 if (this.formMap != null)
                 {
@@ -1000,12 +1000,12 @@ namespace GNSS_Monitor
                 backgroundWorker1_UpdatePositionInfoGE();
                 // In STEF mode the diagrams are drawn only when new data arrived. Otherwise they
                 // are redrawn on every paint.
-                if (Form1.IsSTEF)
+                if (Form1.IsOBBEVIK)
                 {
                     DrawDiagram(sender, e);
                 }
             }
-            if (!Form1.IsSTEF)
+            if (!Form1.IsOBBEVIK)
             {
                 DrawDiagram(sender, e);
             }

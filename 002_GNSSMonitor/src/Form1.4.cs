@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Sheets = Microsoft.Office.Interop.Excel.Sheets;
 
-using GNSS_Monitor.Command;
 
 namespace GNSS_Monitor
 {
@@ -16,7 +15,7 @@ namespace GNSS_Monitor
             // The STEF layout paints the sky view straight into pictureBox_SATELLITE's bitmap with
             // an empty clip rectangle, then invalidates pictureBox_IMAGE so it repaints. None of
             // the frame or grid below is drawn in this mode.
-            if (IsSTEF)
+            if (IsOBBEVIK)
             {
                 // STEF仕様ではcommon処理をバイパス
                 pictureBox_SATELLITE_Paint(null, new PaintEventArgs(Graphics.FromImage(this.pictureBox_SATELLITE.Image), new Rectangle()));

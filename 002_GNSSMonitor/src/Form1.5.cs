@@ -5,8 +5,6 @@ using System.IO.Pipes;
 using System.Threading;
 using System.Windows.Forms;
 using GNSS_Monitor;
-using NmeaParser;
-using NmeaParser.Messages;
 
 namespace GNSS_Monitor
 {
@@ -767,7 +765,7 @@ namespace GNSS_Monitor
 		{
 			// The flag is read on the calling thread before marshalling, so a disabled error bar
 			// costs no UI round trip.
-			if (IsUpdateStatusBar[(int)STATUSBAR.ERROR])
+			if (IsUpdateStatusBar[(int)STATUS_BAR.ERROR])
 			{
 				if (this.InvokeRequired)
 				{

@@ -400,8 +400,6 @@ namespace GNSS_Monitor
 
         private void listView_POSITIONING_Click(object sender, EventArgs e)
         {
-            numPosition = 2;
-
             modPositioning[numPosition] = !modPositioning[numPosition];
         }
 

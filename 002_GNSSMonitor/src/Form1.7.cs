@@ -113,7 +113,7 @@ namespace GNSS_Monitor
                     // The timer is stopped and the NMEA timeout stopwatch is reset while bytes are
                     // handled. The finally block restarts both, so the stopwatch measures only the
                     // gap since the last burst.
-                    timer.Enabled = false;
+                    timer_TTFF.Enabled = false;
                     lock (swtNMEA_TIMEOUT)
                     {
                         swtNMEA_TIMEOUT.Reset();
@@ -177,7 +177,7 @@ namespace GNSS_Monitor
                     {
                         swtNMEA_TIMEOUT.Start();
                     }
-                    timer.Enabled = true;
+                    timer_TTFF.Enabled = true;
                     this.setSerialReceivedFlag(false);
                 }
             }
@@ -629,7 +629,7 @@ namespace GNSS_Monitor
 
                 // The comparer sorts satellite indexes, so it needs the current NMEA data before
                 // Sort.
-                sateListSortComp.SetNmea(nmea[0], this.IsCUSTMER);
+                sateListSortComp.SetNmea(nmea[0], IsCUSTMER);
                 keys.Sort(sateListSortComp);
 
                 for (int s = 0; s < keys.Count; s++)
@@ -676,7 +676,7 @@ namespace GNSS_Monitor
                 retColor = Color_NO_FIX;
             }
 
-            if (!this.IsCUSTMER && satellite.FrontOrBack == 'B')
+            if (!IsCUSTMER && satellite.FrontOrBack == 'B')
             {
                 retColor = Color_BACK_CH;
             }
@@ -762,7 +762,7 @@ namespace GNSS_Monitor
                         , (start_y - e.Y) * scale, 15.0);
                     this.positionDiagram[0].UpdatePosition(15.0);
 
-                    if (!this.IsCUSTMER)
+                    if (!IsCUSTMER)
                     {
                         // The RAW diagram takes the same center, so both plots stay aligned. This
                         // happens only outside the customer build.

@@ -176,7 +176,6 @@ namespace GNSS_Monitor
         private static readonly Color Color_DECODE = Color.SkyBlue;
         private static readonly Color Color_NODECODE = Color.Gainsboro;
         private static readonly Color Color_BACK_CH = Color.Brown;
-        private static Form1 instance = null;
         /// <summary>
         /// One extension per NAVI_MSG value, in the same order, so a NAVI_MSG cast to int indexes
         /// it directly. Adding a message type means adding an entry here at the same position.

@@ -6,18 +6,7 @@ using System.IO;
 using System.IO.Pipes;
 using System.IO.Ports;
 
-using NMEA_Parser.NmeaFirmware;
-
-using GNSS_Monitor.channel;
-using GNSS_Monitor.data;
-using GNSS_Monitor.GPIB;
-using GNSS_Monitor.log;
-using GNSS_Monitor.menu;
-using GNSS_Monitor.server;
-using GNSS_Monitor.settings;
-using GNSS_Monitor.user_button;
 using NMEA_Parser;
-using NMEA_Parser.MEDIATEK_NMEA;
 
 namespace GNSS_Monitor
 {
@@ -123,13 +112,9 @@ namespace GNSS_Monitor
         //---------------------------------------
         // Transfer External Function
         //---------------------------------------
-        public enum CMD { NONE = 0x00, SEARCH_MODE, HOT,COLD, WARN };
         bool isKoichiro = false;
         int numTransferSize = -1;
-        /// <summary>
-        /// Starts at NONE (0), which is also the default an unassigned CMD field would have.
-        /// </summary>
-        CMD prevCmd = CMD.NONE;
+        CMD prevCmd;
         /// <summary>
         /// Null until a stream is assigned.
         /// </summary>
@@ -188,11 +173,6 @@ namespace GNSS_Monitor
 
         #region Chart Use
         /// <summary>
-        /// The chart kinds run from 0 to 4 and NONE comes last as 5. Adding a kind before NONE
-        /// changes NONE's value.
-        /// </summary>
-        enum MONITOR { MOTION_POSITION = 0, VELOCITY, TCXO, ALTITUDE, DISTANCE, NONE };
-        /// <summary>
         /// Both sides start at NONE, so no chart kind is selected until one is assigned.
         /// </summary>
         MONITOR numRightDiagram = MONITOR.NONE;
@@ -210,7 +190,6 @@ namespace GNSS_Monitor
         //---------------------------------------
         // Current Location
         //---------------------------------------
-        private int idxLocation = (int)Form1.TARGET.POSITION_ONE;
         public TARGET TargetBD { get; private set; }
 
         //---------------------------------------

@@ -8,7 +8,7 @@ using System.IO.Pipes;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using LuaInterface;
+using NLua;
 using System.IO.Ports;
 using System.IO;
 using System.Diagnostics;

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using GNSS_Monitor.Classes;
-using GNSS_Monitor.Bases;
 
 namespace GNSS_Monitor
 {

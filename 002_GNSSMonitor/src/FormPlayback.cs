@@ -216,8 +216,8 @@ namespace GNSS_Monitor
 				// messages, and ticks would keep arriving.
 				temp.Enabled = false;
 
-				// When Form1.IsSTEF is true, playback repeats without asking.
-				if (Form1.IsSTEF == false)
+				// When Form1.IsOBBEVIK is true, playback repeats without asking.
+				if (Form1.IsOBBEVIK == false)
 				{
 					if (MessageBox.Show("Playback finished. Do you want to repeat?", mainForm.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{

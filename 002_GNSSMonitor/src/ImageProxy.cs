@@ -162,7 +162,7 @@ namespace GNSS_Monitor
                     BitmapMap[3, i, j] = (Image)resourceManager.GetObject(string.Format("map_picture_osaki_{0}", j + 1));
                     BitmapMap[4, i, j] = (Image)resourceManager.GetObject(string.Format("map_shinagawa_{0}", j + 1));
 					BitmapMap[5, i, j] = (Image)resourceManager.GetObject("map_ginza_100");
-					BitmapMap[6, i, j] = (Image)resourceManager.GetObject("map_musashi-koyama_100");
+					BitmapMap[6, i, j] = (Image)resourceManager.GetObject("map_musashi_koyama_100");
 					BitmapMap[7, i, j] = (Image)resourceManager.GetObject("map_kawasaki_station");
 					BitmapMap[8, i, j] = (Image)resourceManager.GetObject("map_rainbow_1");
 				}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GNSS_Monitor
+{
+    public partial class FormSatelliteInfo : Form
+    {
+    }
+}

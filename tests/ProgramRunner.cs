@@ -1,0 +1,53 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GNSS_Monitor;
+
+namespace Tests
+{
+    // Starts the program as its own Main does (Program.Main on an STA thread) and reaches the
+    // main window through Form1.GetInstance(). Needs a display (build.sh starts Xvfb).
+    sealed class ProgramRunner : IDisposable
+    {
+        public static readonly object OneAtATime = new object();
+        readonly Thread thread;
+        public Form1 Form { get; private set; }
+
+        public ProgramRunner()
+        {
+            Monitor.Enter(OneAtATime);
+            var main = typeof(Form1).Assembly.GetType("GNSS_Monitor.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            thread = new Thread(() => main.Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Form = WaitFor(() => { var f = Form1.GetInstance(); return f != null && f.IsHandleCreated && f.Visible ? f : null; }, 30000);
+            // Form1_Load has run once it has made the satellite list's 64 rows
+            WaitFor(() => Ui(() => Get<ListView>("listView_Satelite").Items.Count == 64 ? this : null), 30000);
+        }
+
+        // a control or other member of the window by its field name
+        public T Get<T>(string name) => (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+        public void Ui(Action a) => Form.Invoke(a);
+
+        public static T WaitFor<T>(Func<T> get, int ms) where T : class
+        {
+            var end = DateTime.Now.AddMilliseconds(ms);
+            for (T v; DateTime.Now < end; Thread.Sleep(50))
+                if ((v = get()) != null) return v;
+            throw new TimeoutException();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (Form != null && thread.IsAlive) Form.BeginInvoke((Action)(() => Form.Close()));
+                thread.Join(20000);
+                Form1.instance = null;
+            }
+            finally { Monitor.Exit(OneAtATime); }
+        }
+    }
+}
