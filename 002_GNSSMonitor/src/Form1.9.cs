@@ -29,6 +29,7 @@ namespace GNSS_Monitor
                 toolStripStatusLabel_SERIAL1.Text = formPort.GetTitle();
                 toolStripMenuItem_ON.Enabled = false;
                 toolStripMenuItem_OFF.Enabled = true;
+                enablePortControls(true);
             };
             if (this.InvokeRequired) { this.Invoke(update); } else { update(); }
         }
@@ -41,8 +42,23 @@ namespace GNSS_Monitor
                 toolStripStatusLabel_SERIAL1.Text = "";
                 toolStripMenuItem_ON.Enabled = true;
                 toolStripMenuItem_OFF.Enabled = false;
+                enablePortControls(false);
             };
             if (this.InvokeRequired) { this.Invoke(update); } else { update(); }
+        }
+
+        /// <summary>
+        /// The controls that talk to the receiver work only while the port is open.
+        /// </summary>
+        private void enablePortControls(bool connected)
+        {
+            button_GET.Enabled = button_SEND.Enabled = connected;
+            button_CMD_PLAY.Enabled = button_CMD_REC.Enabled = comboBox_COMMANDLINE.Enabled = connected;
+            button_LOG_START.Enabled = connected && nmeaFileHandle == null;
+            if (formTTFF != null && !formTTFF.IsDisposed)
+            {
+                formTTFF.FormEnable(connected);
+            }
         }
 
         public int GetSerialPortBaudRate() { return serialPort1.BaudRate; }

@@ -66,7 +66,6 @@ namespace GNSS_Monitor
             this.numericUpDown_NUM_POINT.Name = "numericUpDown_NUM_POINT";
             this.numericUpDown_NUM_POINT.Size = new System.Drawing.Size(70, 19);
             this.numericUpDown_NUM_POINT.TabIndex = 1;
-            this.numericUpDown_NUM_POINT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_NUM_POINT.Value = new decimal(new int[] {
             100,
             0,
