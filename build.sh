@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Builds every part (GNSSMonitor.sln) and runs the tests under Mono.
+# Builds every part (GNSSMonitor.sln) and runs the tests under Mono (arguments go to the xunit
+# runner, e.g. ./build.sh -class Tests.LiveMonitoringTests).
 # Prints the tests' count as "N passed, N failed" on a line of its own; exits non-zero on a failure.
 set -eu
 cd "$(dirname "$0")"
@@ -16,7 +17,8 @@ fi
 export XDG_DATA_HOME="$PWD/tests/bin/data"
 rm -rf "$XDG_DATA_HOME"
 status=0
-MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml || status=$?
+# the modem-line shim lets Mono open the receiver stand-in's pseudo-terminal as a serial port
+LD_PRELOAD="$PWD/002_GNSSMonitor/bin/Debug/net48/libmodemlines.so" MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml "$@" || status=$?
 passed=$(grep -o 'passed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
 echo "${passed:-0} passed, ${failed:-0} failed"

@@ -17,4 +17,6 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 1
 fi
 export MONO_IOMAP=all
+# the modem-line shim lets Mono open a pseudo-terminal as a serial port (stubs/receiver)
+export LD_PRELOAD="$(dirname "$exe")/libmodemlines.so"
 exec mono "$exe"

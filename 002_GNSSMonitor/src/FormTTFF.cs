@@ -148,6 +148,10 @@ namespace GNSS_Monitor
                     }
                     mainForm.StartTTFF();
                 }
+                else if (Logfile == null)
+                {
+                    return;
+                }
 
                 On = true;
                 button_START.Enabled = false;

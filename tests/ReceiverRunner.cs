@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Tests
+{
+    // Starts the receiver stand-in (stubs/receiver/start.sh) in its own folder, which becomes the
+    // working folder, so the program's port "COM9" is its end of the pty pair.
+    sealed class ReceiverRunner : IDisposable
+    {
+        static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        public readonly string Folder;
+        readonly string oldFolder = Directory.GetCurrentDirectory();
+
+        public ReceiverRunner(string args = "")
+        {
+            Folder = Path.Combine(Root, "tests/bin/port");
+            Script("start", args);
+            Directory.SetCurrentDirectory(Folder);
+        }
+
+        public string Log => File.ReadAllText(Path.Combine(Folder, "receiver.log"));
+
+        void Script(string command, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo("bash", $"{Root}/stubs/receiver/start.sh {command} {Folder} {args}") { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            if (p.ExitCode != 0) throw new Exception(output);
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(oldFolder);
+            Script("stop", "");
+        }
+    }
+}
