@@ -20,6 +20,7 @@ namespace Tests
             var main = typeof(Form1).Assembly.GetType("GNSS_Monitor.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             thread = new Thread(() => main.Invoke(null, null));
             thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;   // a window left hanging does not keep the test run alive
             thread.Start();
             Form = WaitFor(() => { var f = Form1.GetInstance(); return f != null && f.IsHandleCreated && f.Visible ? f : null; }, 30000);
             // Form1_Load has run once it has made the satellite list's 64 rows
@@ -28,8 +29,14 @@ namespace Tests
 
         // a control or other member of the window by its field name
         public T Get<T>(string name) => (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
-        public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
-        public void Ui(Action a) => Form.Invoke(a);
+        // runs on the window's thread; a modal dialog left open there fails the test instead of hanging it
+        public T Ui<T>(Func<T> f)
+        {
+            var r = Form.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(60000)) throw new TimeoutException("the window's thread is busy");
+            return (T)Form.EndInvoke(r);
+        }
+        public void Ui(Action a) => Ui(() => { a(); return 0; });
 
         public static T WaitFor<T>(Func<T> get, int ms) where T : class
         {

@@ -15,6 +15,7 @@ namespace Tests
         public ReceiverRunner(string args = "")
         {
             Folder = Path.Combine(Root, "tests/bin/port");
+            Process.Start("pkill", $"-f {Folder}/gnss-device").WaitForExit();   // what an earlier run may have left
             Script("start", args);
             Directory.SetCurrentDirectory(Folder);
         }
@@ -23,7 +24,10 @@ namespace Tests
 
         void Script(string command, string args)
         {
-            var p = Process.Start(new ProcessStartInfo("bash", $"{Root}/stubs/receiver/start.sh {command} {Folder} {args}") { UseShellExecute = false, RedirectStandardOutput = true });
+            var start = new ProcessStartInfo("bash", $"{Root}/stubs/receiver/start.sh {command} {Folder} {args}") { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables.Remove("LD_PRELOAD");   // the program's shim and path mapping are not the stand-in's
+            start.EnvironmentVariables.Remove("MONO_IOMAP");
+            var p = Process.Start(start);
             string output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
             if (p.ExitCode != 0) throw new Exception(output);
