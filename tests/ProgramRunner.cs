@@ -4,6 +4,9 @@ using System.Threading;
 using System.Windows.Forms;
 using GNSS_Monitor;
 
+// the window tests share one display, one settings folder and the receiver stand-in's folder
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     // Starts the program as its own Main does (Program.Main on an STA thread) and reaches the
@@ -25,6 +28,9 @@ namespace Tests
             Form = WaitFor(() => { var f = Form1.GetInstance(); return f != null && f.IsHandleCreated && f.Visible ? f : null; }, 30000);
             // Form1_Load has run once it has made the satellite list's 64 rows
             WaitFor(() => Ui(() => Get<ListView>("listView_Satelite").Items.Count == 64 ? this : null), 30000);
+            // Mono posts every BackgroundWorker event to one static control made on the first window
+            // thread of the process: point it at this one's
+            Ui(() => { var c = new Control(); c.CreateControl(); typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, c); });
         }
 
         // a control or other member of the window by its field name

@@ -16,7 +16,8 @@ namespace Tests
         {
             Folder = Path.Combine(Root, "tests/bin/port");
             Process.Start("pkill", $"-f {Folder}/gnss-device").WaitForExit();   // what an earlier run may have left
-            Script("start", args);
+            try { Script("start", args); }
+            catch (Exception) { Script("stop", ""); Script("start", args); }   // a first start of Mono may be slow
             Directory.SetCurrentDirectory(Folder);
         }
 
