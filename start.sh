@@ -17,6 +17,9 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 1
 fi
 export MONO_IOMAP=all
+# the processor's registry key that Help > About reads (stubs/native/cpu-registry.sh)
+sh "$root/stubs/native/cpu-registry.sh" "$work/registry"
+export MONO_REGISTRY_PATH="$work/registry"
 # the modem-line shim lets Mono open a pseudo-terminal as a serial port (stubs/receiver)
 export LD_PRELOAD="$(dirname "$exe")/libmodemlines.so"
 exec mono "$exe"

@@ -22,7 +22,7 @@ namespace Tests
                 var stop = run.Get<Button>("button_STOP");
 
                 // the dialog closed without a file: nothing is logged
-                var closer = Task.Run(() => { var d = ProgramRunner.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is not GNSS_Monitor.Form1), 10000); d.Invoke((Action)d.Close); });
+                var closer = Task.Run(() => { var d = ProgramRunner.WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is not GNSS_Monitor.Form1 && f.Modal), 10000); d.Invoke((Action)d.Close); });
                 run.Ui(() => start.PerformClick());
                 closer.Wait();
                 Assert.Null(run.Get<StreamWriter>("nmeaFileHandle"));
@@ -33,6 +33,7 @@ namespace Tests
                 Thread.Sleep(3500);
                 run.Ui(() => typeof(GNSS_Monitor.Form1).GetMethod("button_STOP_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(run.Form, new object[] { stop, EventArgs.Empty }));
                 Assert.Null(run.Get<StreamWriter>("nmeaFileHandle"));
+                run.Ui(() => run.Form.DisconnectPort());   // the next start finds no saved connection
 
                 var lines = File.ReadAllLines(file);
                 Assert.True(lines.Count(l => l.Contains("$GNGGA,")) >= 2);

@@ -264,7 +264,12 @@ namespace GNSS_Monitor
                     // addr counts chunks, not bytes, so the offset is addr * CHUNK_SIZE. The log
                     // shows it 0-based against the total, so the last of 3 chunks reads "2/3".
                     Array.Copy(updaterData, (addr * CHUNK_SIZE), chunk, 0, copyLength);
-                    ioProxy.SendData(acceptWords, null, chunk, Form1.FW_TIMEOUT);
+                    // A resend reply ("[udl] Resnd") returns false and fails the run.
+                    if (!ioProxy.SendData(acceptWords, null, chunk, Form1.FW_TIMEOUT))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     srcLength -= copyLength;
                     addr++;
                 }
@@ -277,7 +282,11 @@ namespace GNSS_Monitor
                     // With a file shorter than 14 bytes this source index is negative and
                     // Array.Copy throws. The catch below then ends the run as a failure.
                     Array.Copy(updaterData, updaterData.GetLength(0) - CHUNK_SIZE_SIG, chunk, 0, CHUNK_SIZE_SIG);
-                    ioProxy.SendData(acceptWords, null, chunk, Form1.FW_TIMEOUT);
+                    if (!ioProxy.SendData(acceptWords, null, chunk, Form1.FW_TIMEOUT))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                 }
                 
                 // ファームウェアのダウンロード
@@ -290,7 +299,11 @@ namespace GNSS_Monitor
                 // 設定ファイル
                 updateLog(string.Format("### send config {0}", configData.GetLength(0)));
                 backgroundWorker.ReportProgress(progressValue++, progressMaximum);
-                ioProxy.SendData(acceptWordsF, null, configData, Form1.FW_TIMEOUT);
+                if (!ioProxy.SendData(acceptWordsF, null, configData, Form1.FW_TIMEOUT))
+                {
+                    e.Cancel = true;
+                    return;
+                }
 
                 srcLength = firmwareData.GetLength(0) - CHUNK_SIZE_SIG;
                 addr = 0;
@@ -309,7 +322,11 @@ namespace GNSS_Monitor
                     updateLog(string.Format("### send firmware {0}/{1}", addr, chunkNumberFirmware));
 
                     Array.Copy(firmwareData, (addr * CHUNK_SIZE), chunk, 0, copyLength);
-                    ioProxy.SendData(acceptWordsF, null, chunk, Form1.FW_TIMEOUT);
+                    if (!ioProxy.SendData(acceptWordsF, null, chunk, Form1.FW_TIMEOUT))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     srcLength -= copyLength;
                     addr++;
                 }
@@ -320,7 +337,11 @@ namespace GNSS_Monitor
                 {
                     var chunk = new byte[CHUNK_SIZE_SIG];
                     Array.Copy(firmwareData, firmwareData.GetLength(0) - CHUNK_SIZE_SIG, chunk, 0, CHUNK_SIZE_SIG);
-                    ioProxy.SendData(acceptWordsF, null, chunk, Form1.FW_TIMEOUT);
+                    if (!ioProxy.SendData(acceptWordsF, null, chunk, Form1.FW_TIMEOUT))
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                 }
 
                 updateLog("### finish firmware download");
@@ -524,7 +545,7 @@ namespace GNSS_Monitor
         {
             updateLog("### Erase firmware before downloading");
 
-            var acceptWords = new string[] { null, "[FER] Done", "] Err", null };
+            var acceptWords = new string[] { "[FER] Done", null, "] Err", null };
             // Fixed 10-second timeout here, unlike the download steps, which use Form1.FW_TIMEOUT.
             ioProxy.SendData(acceptWords, "@fer", null, 10 * 1000);
         }
@@ -536,7 +557,7 @@ namespace GNSS_Monitor
         {
             updateLog("### Check version after donwloading");
 
-            var acceptWords = new string[] { null, "[VER] Done", "] Err", null };
+            var acceptWords = new string[] { "[VER] Done", null, "] Err", null };
             // Cleared first so the callback only sees the reply to this "@ver".
             ioProxy.ClearRecvData();
             ioProxy.SendData(acceptWords, "@ver", null, 10 * 1000, (recvData) =>

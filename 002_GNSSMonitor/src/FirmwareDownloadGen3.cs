@@ -226,10 +226,13 @@ namespace GNSS_Monitor {
                 // out as 8192 + 8192 + 3616 bytes at offsets 0, 8192 and 16384.
                 Array.Copy(bFileImg, index * TRANSFER_PACKET_SIZE, buffer, 0, dataLength);
 
-                // With LOADH, every packet waits for the reply pattern. A failed reply does not
-                // stop the loop, so only the last packet's result is returned.
+                // With LOADH, every packet waits for the reply pattern, and a failed reply stops
+                // the loop.
                 if ((int)LoadCmd.LOADH == iLoadCmd) {
                     bRet = ioProxy.SendData(lpPattern, null, buffer, uTimeOut);
+                    if (!bRet) {
+                        break;
+                    }
                     nLeftLength -= dataLength;
                 } else if ((int)LoadCmd.LOADC == iLoadCmd) {
                     // The remaining length is reduced before sending so the last packet can be
@@ -515,12 +518,12 @@ namespace GNSS_Monitor {
         }
         private void sendFer() {
             updateLog("### Erase firmware before downloading");
-            var pattern = new string[] { null, "[FER] Done", "] Err", null };
+            var pattern = new string[] { "[FER] Done", null, "] Err", null };
             ioProxy.SendData(pattern, "@fer", null, 10000);
         }
         private void sendVer() {
             updateLog("### Check version after donwloading");
-            var pattern = new string[] { null, "[VER] Done", "] Err", null };
+            var pattern = new string[] { "[VER] Done", null, "] Err", null };
             // Old received data is cleared first so only the reply to "@ver" is logged.
             ioProxy.ClearRecvData();
             ioProxy.SendData(pattern, "@ver", null, 10000, recvData => {

@@ -88,10 +88,10 @@ namespace GNSS_Monitor
 		{
 			try
 			{
-				// Slot 1 is the OK reply and slot 2 the NG reply. Slots 0 and 3 are unused here.
+				// Slot 0 is the OK reply and slot 2 the NG reply. Slots 1 and 3 are unused here.
 				string[] ackNcks = new string[] {
-					null,
 					"[FER] Done", // レスポンスOK
+					null,
 					"] Err",      // レスポンスNG
 					null,
 				};
@@ -99,13 +99,16 @@ namespace GNSS_Monitor
 			}
 			catch (TimeoutException tex)
 			{
-				// Errors are caught here, so the completion handler still runs its normal path
-				// after a timeout or failure.
-				MessageBox.Show("No firmware, or it could have been broken." + Environment.NewLine + "Download the firmware by clicking [Option -> Firmware Download]", tex.Message);
+				// Errors are caught here and mark the run cancelled, so the completion handler
+				// does not report the erase as completed. The message is shown on the UI thread:
+				// a message box of this worker thread can hang Mono's X11 driver.
+				this.Invoke(new Action(() => MessageBox.Show("No firmware, or it could have been broken." + Environment.NewLine + "Download the firmware by clicking [Option -> Firmware Download]", tex.Message)));
+				e.Cancel = true;
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message);
+				this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
+				e.Cancel = true;
 			}
 		}
 

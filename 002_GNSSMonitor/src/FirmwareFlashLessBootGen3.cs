@@ -412,6 +412,10 @@ namespace GNSS_Monitor
                     if( iLoadCmd == (int)LoadCmd.LOADH )
                     {
                         retStatus = ioProxy.SendData(rxptn, null, bt1, LOAD_TIMEOUT);
+                        if (retStatus == false)
+                        {
+                            break;
+                        }
                     }
                     else if( (int)LoadCmd.LOADC == iLoadCmd )
                     {

@@ -470,6 +470,7 @@ namespace GNSS_Monitor
                 this.setSatelliteDiagramMouseEvent();
             }
             this.registNavigationControls();
+            this.BuildNamedPipe();
         }
 
         /// <summary>
@@ -790,6 +791,15 @@ namespace GNSS_Monitor
                     }
                     processesByName = array;
                 }
+            }
+            // Under Mono the other copies of the program are listed under the runtime's name
+            // (mono-sgen), with the program's exe on their command line. A host running this form
+            // (a test runner) is no copy.
+            string exe = processName + ".exe";
+            if (MonoSerial.IsMono && exe == Path.GetFileName(typeof(Form1).Assembly.Location))
+            {
+                processesByName = processesByName.Concat(System.Diagnostics.Process.GetProcessesByName("mono-sgen")
+                    .Where(p => File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(exe))).ToArray();
             }
             if (1 == processesByName.Length)
             {

@@ -61,8 +61,8 @@ namespace GNSS_Monitor
                         fs2.WriteLine(@"<Document>");
                        
                         // Older points are written after the style using POINT_SIZE2 and
-                        // PointColor2. The newest point follows the second style, which uses
-                        // POINT_SIZE1 and PointColor1.
+                        // PointColor2. The newest point follows the second style, which has an id
+                        // of its own and uses POINT_SIZE1 and PointColor1.
                         fs2.WriteLine(@"<Style id=""big-n-white"">");
                         fs2.WriteLine(@"  <LabelStyle>");
                         fs2.WriteLine(@"    <color>ffffffff</color>");
@@ -89,8 +89,8 @@ namespace GNSS_Monitor
                             PositionDiagram.FixPlot plotData = positionDiagram[0].GetFixPlot(ii);
                             if (hisPlot - ii > this.NumPointGE.NumPoint)
                                 break;
-                            sLat = (plotData.Latitude / 3600000.0).ToString();
-                            sLon = (plotData.Longitude / 3600000.0).ToString();
+                            sLat = (plotData.Latitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
+                            sLon = (plotData.Longitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
                             fs2.WriteLine(@"<Placemark>");
                             fs2.WriteLine(@"  <styleUrl>#big-n-white</styleUrl>  <description>");
                             fs2.WriteLine(@"  </description>");
@@ -100,7 +100,7 @@ namespace GNSS_Monitor
                             fs2.WriteLine(@"</Placemark>");
                         }
                         
-                        fs2.WriteLine(@"<Style id=""big-n-white"">");
+                        fs2.WriteLine(@"<Style id=""big-n-white-newest"">");
                         fs2.WriteLine(@"  <LabelStyle>");
                         fs2.WriteLine(@"    <color>ffffffff</color>");
                         fs2.WriteLine(@"    <colorMode>normal</colorMode>");
@@ -121,15 +121,15 @@ namespace GNSS_Monitor
                         if (hisPlot > 0)
                         {
                             PositionDiagram.FixPlot plotData = positionDiagram[0].GetFixPlot(hisPlot - 1);
-                            sLat = (plotData.Latitude / 3600000.0).ToString();
-                            sLon = (plotData.Longitude / 3600000.0).ToString();
+                            sLat = (plotData.Latitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
+                            sLon = (plotData.Longitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
                             ss = "    <coordinates>";
                             ss = ss.Insert(ss.Length, sLon);
                             ss = ss.Insert(ss.Length, ",");
                             ss = ss.Insert(ss.Length, sLat);
                             ss = ss.Insert(ss.Length, ",0</coordinates>");
                             fs2.WriteLine(@"<Placemark>");
-                            fs2.WriteLine(@"  <styleUrl>#big-n-white</styleUrl>  <description>");
+                            fs2.WriteLine(@"  <styleUrl>#big-n-white-newest</styleUrl>  <description>");
                             fs2.WriteLine(@"  </description>");
                             fs2.WriteLine(@"  <Point>");
                             fs2.WriteLine(ss);
@@ -171,8 +171,8 @@ namespace GNSS_Monitor
 
                             // Current Position
                             PositionDiagram.FixPlot plotData = positionDiagram[0].GetFixPlot(hisPlot - 1);
-                            sLat = (plotData.Latitude / 3600000.0).ToString();
-                            sLon = (plotData.Longitude / 3600000.0).ToString();
+                            sLat = (plotData.Latitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
+                            sLon = (plotData.Longitude / 3600000.0).ToString(CultureInfo.InvariantCulture);
                             ss = "    <coordinates>";
                             ss +=  sLon;
                             ss +=  ",";
@@ -196,7 +196,7 @@ namespace GNSS_Monitor
                             // 1000.
                             if (this.NumPointGE.checkBox_BIRDS_VIEW.Checked)
                             {
-                                string sAzimuth = string.Format("{0:F1}", nmea[0].Fix.GetDirectionT());
+                                string sAzimuth = string.Format(CultureInfo.InvariantCulture, "{0:F1}", nmea[0].Fix.GetDirectionT());
                                 str = "  <heading>";
                                 str += sAzimuth;
                                 str += "</heading>";
@@ -235,13 +235,12 @@ namespace GNSS_Monitor
             CreateSatDiagram(0);
             CreatePosDiagram();
             // The map picture box is repainted whenever the map form exists. New NMEA is passed to
-            // it only while a playback form exists and is not playing.
+            // it unless a playback form is playing.
             if (this.formMap != null)
             {
-                if (this.formPlayback != null)
+                if (this.formPlayback == null || !this.formPlayback.nowPlaying)
                 {
-                    if (!this.formPlayback.nowPlaying)
-                        DisplayPositionOnMap();
+                    DisplayPositionOnMap();
                 }
                 this.formMap.pictureBox.Invalidate();
             }
@@ -853,18 +852,20 @@ namespace GNSS_Monitor
 
             if (this.formMap.Change == false)
             {
-                // Without a view change, only the plot at numPlot is turned into a map offset. The
-                // offset is the difference from the map centre times the diagram's per-unit base,
-                // divided by the scale entry. A point south or west of the centre gives positive
-                // values.
-                plot = positionDiagram[index].GetFixPlot(positionDiagram[index].numPlot);
+                // Without a view change, only the newest plot is turned into a map offset:
+                // UpdateFixedData has already moved numPlot on, so it is the slot before numPlot.
+                // The offset is the difference from the map centre times the diagram's per-unit
+                // base, divided by the scale entry. A point south or west of the centre gives
+                // positive values.
+                int num = (positionDiagram[index].numPlot == 0) ? 999 : positionDiagram[index].numPlot - 1;
+                plot = positionDiagram[index].GetFixPlot(num);
                 dLatsa = (this.formMap.CenterLat - plot.Latitude) * positionDiagram[index].LatBase;
                 dLonsa = (this.formMap.CenterLon - plot.Longitude) * positionDiagram[index].LonBase;
-                this.formMap.Y[index, positionDiagram[index].numPlot] = (int)(dLatsa / this.formMap.MpP[this.formMap.ScaleValue]);
-                this.formMap.X[index, positionDiagram[index].numPlot] = (int)(dLonsa / this.formMap.MpP[this.formMap.ScaleValue]);
-                this.formMap.Azm[index, positionDiagram[index].numPlot] = (int)nmea[index].Fix.GetDirectionT();
-                this.formMap.PosMode[index, positionDiagram[index].numPlot] = nmea[index].Fix.GetPosMode();
-                this.formMap.NumPlot[index] = positionDiagram[index].numPlot + 1;
+                this.formMap.Y[index, num] = (int)(dLatsa / this.formMap.MpP[this.formMap.ScaleValue]);
+                this.formMap.X[index, num] = (int)(dLonsa / this.formMap.MpP[this.formMap.ScaleValue]);
+                this.formMap.Azm[index, num] = (int)nmea[index].Fix.GetDirectionT();
+                this.formMap.PosMode[index, num] = nmea[index].Fix.GetPosMode();
+                this.formMap.NumPlot[index] = num + 1;
                 // The map buffer holds 1000 points. On reaching it, the write index wraps to 0 and
                 // PlotAllOk records that every slot now holds data.
                 if (this.formMap.NumPlot[index] >= 1000)
@@ -889,8 +890,6 @@ namespace GNSS_Monitor
                     dLonsa = (this.formMap.CenterLon - plot.Longitude) * positionDiagram[index].LonBase;
                     this.formMap.Y[index, ii] = (int)(dLatsa / this.formMap.MpP[this.formMap.ScaleValue]);
                     this.formMap.X[index, ii] = (int)(dLonsa / this.formMap.MpP[this.formMap.ScaleValue]);
-                    this.formMap.Azm[index, ii] = (int)nmea[index].Fix.GetDirectionT();
-                    this.formMap.PosMode[index, ii] = nmea[index].Fix.GetPosMode();
                 }
             }
         }

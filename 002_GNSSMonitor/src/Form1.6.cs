@@ -44,11 +44,9 @@ namespace GNSS_Monitor
                             if (binStream.Length >= 4)
                             {
                                 byte[] head = binStream.GetBuffer();
-                                // Frame length is read from bytes 2 and 3 once four bytes are in.
-                                // Because + binds tighter than |, the 8 is added to head[3] before
-                                // the OR. For example, head[2]=0x01 and head[3]=0x10 give 0x100 |
-                                // 0x18 = 280 bytes.
-                                numTransferSize = (head[2] << 8) | (head[3] + 8);
+                                // Frame length is read from bytes 2 and 3 once four bytes are in:
+                                // the payload length plus the 4 header and 4 trailer bytes.
+                                numTransferSize = ((head[2] << 8) | head[3]) + 8;
                             }
                         }
                         else
@@ -90,12 +88,14 @@ namespace GNSS_Monitor
 
                     bool bResult = parseNmea(recieveText, isLogging);
 
-                    // TTFF keywords are checked only for lines the parser did not accept. A match
-                    // marks the reply done and restarts all three TTFF measurements.
+                    // The target's TTFF keywords (its start replies) are checked only for lines the
+                    // parser did not accept. A match marks the reply done and restarts all three
+                    // TTFF measurements; the reply of any command SendNmeaCommand sent marks it too.
+                    string[] keywords;
                     if (bResult == false)
-                        if (ttff_keywords != null)
+                        if (ttffKeywordDict.TryGetValue(TargetBD, out keywords))
                         {
-                            foreach (string ttff_keyword in ttff_keywords)
+                            foreach (string ttff_keyword in keywords)
                                 if (recieveText.IndexOf(ttff_keyword) >= 0)
                                 {
                                     IsReplyDone = true;
@@ -103,20 +103,25 @@ namespace GNSS_Monitor
                                         ttffArray[i].Clear();
                                     break;
                                 }
+                            if (nmeaReply != null && recieveText.StartsWith(nmeaReply))
+                                IsReplyDone = true;
                         }
 
                     foreach (Action<string> callback in textRecieverList.Values)
                         callback(recieveText);
 
-                    // for wait response
+                    // for wait response (PLAY adds and removes the keys on its own thread)
                     List<string> removeItem = new List<string>();
-                    foreach (string s in waitCmd.Keys)
+                    lock (waitCmd)
                     {
-                        if (recieveText.IndexOf(s) >= 0)
-                            removeItem.Add(s);
+                        foreach (string s in waitCmd.Keys)
+                        {
+                            if (recieveText.IndexOf(s) >= 0)
+                                removeItem.Add(s);
+                        }
+                        foreach (string s in removeItem)
+                            waitCmd[s] = true;
                     }
-                    foreach (string s in removeItem)
-                        waitCmd[s] = true;
 
                     // A fresh buffer per line, so the next sentence starts empty.
                     recieveMemBuffer = new MemoryStream();
@@ -247,7 +252,12 @@ namespace GNSS_Monitor
             {
                 try
                 {
-                    npss.WaitForConnection();
+                    // Waits in BASE_VEL steps: a window that closes ends its servers, which frees
+                    // the pipe for the next window of this process.
+                    System.Threading.Tasks.Task connect = npss.WaitForConnectionAsync();
+                    while (!connect.Wait(BASE_VEL))
+                        if (getCloseFlag())
+                            return;
 
                     using (StreamWriter sw = new StreamWriter(npss))
                     {
@@ -264,8 +274,12 @@ namespace GNSS_Monitor
                                 sw.WriteLine(PipeCommand[index]);
                                 PipeCommand[index] = null;
                             }
-                        } while (e.Cancel == false);
+                        } while (e.Cancel == false && !getCloseFlag());
                     }
+                }
+                catch (ThreadAbortException)
+                {
+                    // the runtime ending the worker as the program exits: no message box then
                 }
                 catch (Exception err)
                 {
@@ -280,11 +294,12 @@ namespace GNSS_Monitor
         /// </summary>
         private void backgroundWorker_CLIENT_DoWork(object sender, DoWorkEventArgs e)
         {
-            using (NamedPipeClientStream npcs = new NamedPipeClientStream("localhost", "GNSS_Monitor", PipeDirection.InOut, PipeOptions.None, TokenImpersonationLevel.Impersonation))
+            using (NamedPipeClientStream npcs = new NamedPipeClientStream(".", "GNSS_Monitor", PipeDirection.InOut, PipeOptions.None, TokenImpersonationLevel.Impersonation))
             {
                 try
                 {
-                    // Connect blocks until a GNSS_Monitor server pipe exists on this machine.
+                    // Connect blocks until a GNSS_Monitor server pipe exists on this machine ("."; Mono
+                    // refuses any other server name, "localhost" too).
                     npcs.Connect();
 
                     using (StreamReader sr = new StreamReader(npcs))
@@ -295,7 +310,7 @@ namespace GNSS_Monitor
 
                             // Commands are matched after upper-casing and trimming, so "cold"
                             // works too.
-                            string command = sr.ReadLine().ToUpper().Trim();
+                            string command = sr.ReadLine()?.ToUpper().Trim();
                             if (command != null)
                             {
                                 // Every received line is shown on the status bar, but only COLD,
@@ -309,8 +324,13 @@ namespace GNSS_Monitor
                                 else if (command.Equals("HOT"))
                                     SendNmeaCommand(CMD.HOT);
                             }
-                        } while (e.Cancel == false);
+                            // ends with its window, once the line read returns
+                        } while (e.Cancel == false && !getCloseFlag());
                     }
+                }
+                catch (ThreadAbortException)
+                {
+                    // the runtime ending the worker as the program exits: no message box then
                 }
                 catch (Exception err)
                 {

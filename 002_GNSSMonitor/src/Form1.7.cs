@@ -1149,7 +1149,7 @@ namespace GNSS_Monitor
 
                 //----------------------------------------
                 // コメントは無視して次へ
-                if (line.Substring(0, 2) == "//")
+                if (line.StartsWith("//"))
                 {
                     continue;
                 }
@@ -1304,9 +1304,13 @@ namespace GNSS_Monitor
             var doneMsg = string.Format("[{0}] Done", cmd.Substring(1).ToUpper());
             var errMsg = string.Format("[{0}] Err", cmd.Substring(1).ToUpper());
             // Both keys are registered before the command is sent, so a fast reply still has an
-            // entry to mark. This loop only reads them.
-            this.waitCmd.Add(errMsg, false);
-            this.waitCmd.Add(doneMsg, false);
+            // entry to mark. This loop only reads them. The receive thread enumerates the keys, so
+            // they are added and removed under its lock.
+            lock (this.waitCmd)
+            {
+                this.waitCmd.Add(errMsg, false);
+                this.waitCmd.Add(doneMsg, false);
+            }
 
             try
             {
@@ -1356,8 +1360,11 @@ namespace GNSS_Monitor
             finally
             {
                 // Both keys are removed on every exit path, including timeout and cancellation.
-                this.waitCmd.Remove(errMsg);
-                this.waitCmd.Remove(doneMsg);
+                lock (this.waitCmd)
+                {
+                    this.waitCmd.Remove(errMsg);
+                    this.waitCmd.Remove(doneMsg);
+                }
             }
         }
 

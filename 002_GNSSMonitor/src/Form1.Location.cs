@@ -6,6 +6,14 @@ namespace GNSS_Monitor
 {
     public partial class Form1 : Form
     {
-        private void toolStripMenuItem_LOCATION_Click(object sender, EventArgs e) { throw new NotImplementedException("Map, Location, User Button"); }
+        /// <summary>
+        /// Setup > Location. The first stored location becomes the position diagram's reference
+        /// point at the next start (Form1_Load).
+        /// </summary>
+        private void toolStripMenuItem_LOCATION_Click(object sender, EventArgs e)
+        {
+            FormLocation form = new FormLocation();
+            form.ShowDialog();
+        }
     }
 }

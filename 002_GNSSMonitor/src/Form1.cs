@@ -113,7 +113,7 @@ namespace GNSS_Monitor
         // Transfer External Function
         //---------------------------------------
         bool isKoichiro = false;
-        int numTransferSize = -1;
+        int numTransferSize = 0;
         CMD prevCmd;
         /// <summary>
         /// Null until a stream is assigned.

@@ -407,8 +407,9 @@ namespace GNSS_Monitor
         {
             try
             {
-                // Disposing the form closes the window and releases its handle.
-                this.Dispose();
+                // Closing ends the dialog. Disposing it instead left the main window disabled under
+                // Mono, which re-enables the other windows only when a dialog closes.
+                this.Close();
 
             } catch (Exception ex) {
                 throw new System.ApplicationException("FormAbout::buttonAboutExit_Click : " + ex.Message);

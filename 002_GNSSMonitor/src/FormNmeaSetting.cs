@@ -95,9 +95,9 @@ namespace GNSS_Monitor
         private void button_APLLY_Click(object sender, EventArgs e)
         {
             try {
-                // Starts as 1023, with bits 0 to 9 set. Each unchecked box clears the bit its Tag
-                // names. For example, with only GSV (Tag 3) unchecked, 1023 & ~8 = 1015.
-                int nmeaEnableMask = 1023;                                  // NMEAの有効無効(1の箇所が設定有効)
+                // Starts as 8191, with bits 0 to 12 set. Each unchecked box clears the bit its Tag
+                // names. For example, with only GSV (Tag 3) unchecked, 8191 & ~8 = 8183.
+                int nmeaEnableMask = 8191;                                  // NMEAの有効無効(1の箇所が設定有効)
                 foreach(CheckBox checkBox in checkBoxArray)
                 {
                     if(!checkBox.Checked)

@@ -24,7 +24,7 @@ namespace GNSS_Monitor
         Action<string> sendCmd;
         Action<string> errorLog;
 
-        string saveLine;
+        string saveLine = "";
         MemoryStream binStream;
         int packetSize;
         /// <summary>
@@ -191,7 +191,7 @@ namespace GNSS_Monitor
 
                 if (buffer[buffer.Length - 1] != sum)
                     errorLog("Checksum  error " + Environment.NewLine +
-                        String.Format("sum[{0}] != {1}", data, sum));
+                        String.Format("sum[{0}] != {1}", buffer[buffer.Length - 1], sum));
 
                 return true;
             }

@@ -227,7 +227,6 @@ namespace GNSS_Monitor
 				}
 
 				stopPlayback();
-				trackBar_TIME.Value = 0;
 				startPlayback();
 			}
 			else
@@ -616,7 +615,12 @@ namespace GNSS_Monitor
 				trackBar_TIME.TickFrequency = Math.Max(1, trackBar_TIME.Maximum / 12);
 			}
 
-			// trackBar_TIME = 0
+			// trackBar_TIME = 0. A Value that is already 0 raises no ValueChanged, so the first epoch
+			// is fed by calling the handler.
+			if (trackBar_TIME.Value == 0)
+			{
+				trackBar_TIME_ValueChanged(trackBar_TIME, null);
+			}
 			trackBar_TIME.Value = 0;
 
 

@@ -729,9 +729,9 @@ namespace GNSS_Monitor
 				}
 				else
 				{
-					// Any non-digit is taken as a lowercase hex letter: 'a' - 'W' is 10 and 'f' -
-					// 'W' is 15.
-					result += (ulong)((ulong)(Str[i] - 'W') << (int)shift);
+					// Any non-digit is taken as a hex letter of either case: 'a' - 'W' is 10 and
+					// 'f' - 'W' is 15.
+					result += (ulong)((ulong)(char.ToLowerInvariant(Str[i]) - 'W') << (int)shift);
 				}
 				if (shift == 0)
 				{
@@ -1155,7 +1155,7 @@ namespace GNSS_Monitor
 					}
 					else if (targetBD == Form1.TARGET.GEN3_TS)
 					{
-						Filename = string.Format(@"{0}\{1}_{2}MHz_Step{3}.csv", new object[]
+						Filename = string.Format(@"{0}\{1}_{2}MHz_{3}.csv", new object[]
 						{
 							textBox_FILEPATH.Text,
 							comboBox_GNSS_SIGNAL.Text,
@@ -1193,7 +1193,7 @@ namespace GNSS_Monitor
 				}
 				else if (targetBD == Form1.TARGET.GEN3_TS)
 				{
-					Filename = string.Format(@"{0}\{1}_{2}MHz_Step{3}.csv", new object[]
+					Filename = string.Format(@"{0}\{1}_{2}MHz_{3}.csv", new object[]
 					{
 						textBox_FILEPATH.Text,
 						comboBox_GNSS_SIGNAL.Text,

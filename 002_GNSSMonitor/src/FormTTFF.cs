@@ -551,7 +551,7 @@ namespace GNSS_Monitor
 
                     // A fix is any change of the GPS TTFF count since the last one seen. ttffTemp
                     // is read before the loop, so a fix made before Start is not counted.
-                    if (mainForm.GetTTFFcount(Parser.TTFF.GPS) != ttffTemp && mainForm.IsUpdateNMEA())
+                    if (mainForm.GetTTFFcount(Parser.TTFF.GPS) != ttffTemp)
                     {
                         // Scaled by 1/1000 into the unit shown in the "(sec)" boxes, e.g. 32500
                         // becomes 32.5.

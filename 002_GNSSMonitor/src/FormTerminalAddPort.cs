@@ -1018,6 +1018,7 @@ namespace GNSS_Monitor
       try
       {
         this.serialPort.Open();
+        MonoSerial.RaiseDataReceived(this.serialPort, serialPort_DataReceived);
       }
       catch (Exception)
       {
@@ -1190,11 +1191,11 @@ namespace GNSS_Monitor
 
     private void backgroundWorker_DoWork_Common(string line)
     {
-      // A line starting with a year in brackets must be at least LENGTH_GPSTIME (27) characters
-      // long, or Substring throws.
+      // A line starting with a year in brackets shows its first LENGTH_GPSTIME (27) characters, or
+      // all of a shorter line.
       if (line.IndexOf("[20") == 0 || line.IndexOf("[19") == 0)
       {
-        textBox_GPS_TIME.Text = line.Substring(0, LENGTH_GPSTIME);
+        textBox_GPS_TIME.Text = line.Substring(0, Math.Min(LENGTH_GPSTIME, line.Length));
       }
 
       string sBuf;
@@ -1295,13 +1296,18 @@ namespace GNSS_Monitor
 
       else if (line.IndexOf("GpsOpMode") >= 0)
       {
-        // LENGTH_GPSMODE (9) is the length of "GpsOpMode". The value must be digits only, up to
-        // the end of the line, or Convert.ToInt32 throws.
+        // LENGTH_GPSMODE (9) is the length of "GpsOpMode". The value is the run of digits after
+        // it; any text after them is not part of it.
         for (int i = line.IndexOf("GpsOpMode") + LENGTH_GPSMODE; i < line.Length; i++)
         {
           if (line[i] >= '0' && line[i] <= '9')
           {
-            sBuf = line.Substring(i, line.Length - i);
+            int end = i;
+            while (end < line.Length && line[end] >= '0' && line[end] <= '9')
+            {
+              end++;
+            }
+            sBuf = line.Substring(i, end - i);
             switch (Convert.ToInt32(sBuf))
             {
               case 0:

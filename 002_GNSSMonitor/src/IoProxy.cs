@@ -104,7 +104,7 @@ namespace GNSS_Monitor
                 }
                 if ( (timeoutValue >0) && (time.ElapsedMilliseconds > timeoutValue))
                 {
-                    throw new ApplicationException("Failed to obtain valid data.");
+                    throw new TimeoutException("Failed to obtain valid data.");
                 }
                 Thread.Sleep(100);
 

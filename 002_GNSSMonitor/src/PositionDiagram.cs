@@ -545,9 +545,9 @@ namespace GNSS_Monitor
 
         private void setLonBase()
         {
-            // LonBase scales with the cosine of the centre latitude: about 0.928 at the equator
-            // and 0.464 at 60 degrees.
-            LonBase = (0.3 + 20037508.3427892440 * Math.Cos((MidLat / (3600.0 * 1000.0)) * Math.PI / 180.0) / (360.0 * 60.0));
+            // LonBase scales with the cosine of the centre latitude: about 0.0312 at the equator
+            // and 0.0158 at 60 degrees.
+            LonBase = (0.3 + 20037508.3427892440 * Math.Cos((MidLat / (3600.0 * 1000.0)) * Math.PI / 180.0) / (180.0 * 3600.0));
             LonBase = LonBase / 1000.0;
         }
     }   // End of  class PositionDiagram

@@ -191,9 +191,10 @@ partial class Receiver
         DateTime last = DateTime.MinValue;
         while (true)
         {
-            // wait for the next whole second of UTC
+            // wait for the next whole interval of UTC (interval: a second, or what @GSOP set, Receiver.Options.cs)
             DateTime now = DateTime.UtcNow;
-            DateTime tick = new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerSecond, DateTimeKind.Utc).AddSeconds(1);
+            long step = interval * TimeSpan.TicksPerMillisecond;
+            DateTime tick = new DateTime(now.Ticks - now.Ticks % step + step, DateTimeKind.Utc);
             while ((now = DateTime.UtcNow) < tick)
                 Thread.Sleep(Math.Max(1, (int)((tick - now).TotalMilliseconds)));
 
@@ -202,7 +203,7 @@ partial class Receiver
             {
                 if (last != DateTime.MinValue) Move(Math.Min((tick - last).TotalSeconds, 10));
                 last = tick;
-                epoch = outputOn ? Epoch(tick) : null;
+                epoch = Sentences(Epoch(tick), outputOn);   // Receiver.Options.cs: what @BSSL selects; the PVT log
             }
             peerQueue?.DropIfUnread();
             if (epoch != null)
@@ -220,6 +221,7 @@ partial class Receiver
             while ((n = input.Read(buf, 0, buf.Length)) > 0)
                 for (int i = 0; i < n; i++)
                 {
+                    if (rawInput != null && rawInput(buf[i])) continue;
                     char c = (char)buf[i];
                     if (c != '\r' && c != '\n') { line.Append(c); continue; }
                     string text = line.ToString().Trim();
@@ -235,6 +237,11 @@ partial class Receiver
         Environment.Exit(1);
     }
 
+    // binary uploads: a handler expecting raw bytes sets this; while set, each byte read goes to it
+    // first and, when it returns true, not to the line splitter. A handler that sets it and returns
+    // true gets no "[NAME] Done": the upload replies when it ends and clears rawInput.
+    Func<byte, bool> rawInput;
+
     void HandleLine(string text)
     {
         Log("<< " + text);
@@ -247,6 +254,7 @@ partial class Receiver
             if (commands.TryGetValue(name, out var handler))
                 try { done = handler(parts.Skip(1).ToArray()); }
                 catch (Exception e) { Log(name + " failed: " + e.Message, true); }
+        if (done && rawInput != null) return;
         Reply("[" + name + "] " + (done ? "Done" : "Err"));
     }
 
