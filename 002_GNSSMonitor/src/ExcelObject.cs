@@ -64,31 +64,33 @@ namespace GNSS_Monitor
         /// </summary>
         public void Dispose()
         {
+            // only a COM object is counted by the runtime; the workbook stand-in is a plain one
+            Action<object> release = o => { if (System.Runtime.InteropServices.Marshal.IsComObject(o)) System.Runtime.InteropServices.Marshal.ReleaseComObject(o); };
             if (col != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(col);
+                release(col);
                 col = null;
             }
             if (row != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(row);
+                release(row);
                 row = null;
             }
             if (workSheet!= null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                release(workSheet);
                 workSheet = null;
             }
             if (workbookObject != null)
             {
                 workbookObject.Close(Type.Missing, Type.Missing, Type.Missing);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbookObject);
+                release(workbookObject);
                 workbookObject = null;
             }
             if (excelObject != null)
             {
                 excelObject.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excelObject);
+                release(excelObject);
                 excelObject = null;
             }
         }

@@ -386,8 +386,11 @@ namespace GNSS_Monitor
 
         public bool ConnectSimulator(Simulator satelitte)
         {
+            if (!satelitte.Connect())
+            {
+                return false;
+            }
             this.simulator = satelitte;
-            this.simulator.Connect();
             this.simulator.logger = ((cmd) =>
             {
                 UpdateTxCmd(cmd);
@@ -403,7 +406,8 @@ namespace GNSS_Monitor
 
         public bool IsConnectTransmitter()
         {
-            if (simulator == null)
+            // the plain Simulator the form starts with stands for no transmitter
+            if (simulator == null || simulator.GetType() == typeof(Simulator))
             {
                 return false;
             }
@@ -1656,7 +1660,7 @@ namespace GNSS_Monitor
                         var path0 = "package.path = \"" + luaPath.Replace("\\", "/");
                         if (pathSystem != "")
                         {
-                            path0 += ";" + pathSystem.Replace("\\", "/") + "/\\?.lua";
+                            path0 += ";" + pathSystem.Replace("\\", "/") + "/?.lua";
                         }
                         path0 += "\"";
                         luaState.DoString(path0);
@@ -1669,9 +1673,10 @@ namespace GNSS_Monitor
                         try
                         {
                             object[] result = luaState.DoString(file + mainFunc);
-                            // The resume loop runs only when the chunk itself returns nothing. A
-                            // chunk that returns values skips the loop and still reports success.
-                            if (result == null)
+                            // The resume loop runs only when the chunk itself returns nothing (NLua
+                            // gives an empty array for that). A chunk that returns values skips the
+                            // loop and still reports success.
+                            if (result == null || result.Length == 0)
                             {
                                 // Stopwatch.Start resumes without resetting, and finally only
                                 // stops it. _GetMilliSec therefore keeps counting across
@@ -1862,9 +1867,13 @@ namespace GNSS_Monitor
                     case "SIMGEN":
                     case "SIMGEN_6560":
                     case "SIMREPLAY":
+                    case "SPIRENT(SIMGEN)":
+                    case "SPIRENT(SIMGEN_6560)":
+                    case "SPIRENT(SIMREPLAY)":
                         result = this.ConnectSimulator(new SimulatorSPIRENT(spilentPortName, true, this.serialPort_SPIRENT));
                         break;
                     case "SIMPLEX":
+                    case "SPIRENT(SIMPLEX)":
                         result = this.ConnectSimulator(new SimulatorSPIRENT(spilentPortName, false, this.serialPort_SPIRENT));
                         break;
                     default:
@@ -2310,9 +2319,10 @@ namespace GNSS_Monitor
             var worker = sender as BackgroundWorker;
             try
             {
-                // Connects to the local "PowerMeter" pipe, retrying every 100 ms with a 100 ms
-                // connect timeout. Queued commands are held until the connection exists.
-                using (var pipeClient = new NamedPipeClientStream("localhost", "PowerMeter", PipeDirection.InOut, PipeOptions.None))
+                // Connects to the local "PowerMeter" pipe ("."; Mono refuses any other server name),
+                // retrying every 100 ms with a 100 ms connect timeout. Queued commands are held
+                // until the connection exists.
+                using (var pipeClient = new NamedPipeClientStream(".", "PowerMeter", PipeDirection.InOut, PipeOptions.None))
                 {
                     using (var writer = new StreamWriter(pipeClient))
                     {

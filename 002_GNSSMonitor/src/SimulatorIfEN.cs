@@ -3,6 +3,7 @@ using System.Text;
 using System.Net.Sockets;
 
 using GalneTix;
+using GNSS_Monitor.Classes;
 
 namespace GNSS_Monitor
 {
@@ -32,8 +33,10 @@ namespace GNSS_Monitor
         /// </summary>
         public override bool Connect()
         {
+            string[] address = Form1.GetInstance().settingFile.GetValue(Const.Ini.AutoControl_Section.Name,
+                Const.Ini.AutoControl_Section.IfEN_Key, Const.Ini.AutoControl_Section.IfEN_Def).Split(':');
             socket = new TcpClient();
-            socket.Connect("192.168.2.11", 10101);
+            socket.Connect(address[0], System.Convert.ToInt32(address[1]));
 
             if (socket.Connected)
             {

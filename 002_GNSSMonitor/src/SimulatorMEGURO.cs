@@ -58,13 +58,13 @@ namespace GNSS_Monitor
 			else if (words[(int)Command.SUB_CMD].Equals("pow"))
 			{
 				// POW_NO "0" skips the satellite selection; any other number is selected first,
-				// e.g. 7 gives ST07. The level goes as a whole number, so 130 gives LV-130DB.
+				// e.g. 7 gives ST07. The level in dBm goes as a whole number, so -130 gives LV-130DB.
 				if("0" != words[(int)Command.POW_NO])
 				{
 					OnSendData(string.Format("ST{0:D2}", System.Convert.ToInt32(words[(int)Command.POW_NO])));
 				}
 				OnSendData("LV1");
-				OnSendData(string.Format("LV-{0:D3}DB", System.Convert.ToInt32(words[(int)Command.DEVICE_PARAM])));
+				OnSendData(string.Format("LV-{0:D3}DB", System.Math.Abs(System.Convert.ToInt32(words[(int)Command.DEVICE_PARAM]))));
 				return;
 			}
 			

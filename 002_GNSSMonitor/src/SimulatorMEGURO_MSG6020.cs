@@ -78,7 +78,7 @@ namespace GNSS_Monitor
                 }
                 // Here LV1 and the level go on one line separated by a space, where the GPIB class
                 // sends two commands.
-                OnSendData(string.Format("LV1 LV-{0:D3}DB", System.Convert.ToInt32(words[(int)Command.DEVICE_PARAM])));
+                OnSendData(string.Format("LV1 LV-{0:D3}DB", Math.Abs(System.Convert.ToInt32(words[(int)Command.DEVICE_PARAM]))));
                 return;
             }
 

@@ -116,7 +116,7 @@ namespace GNSS_Monitor
 							//mini simulatorの場合
 								if (0 != no)
 								{
-									cmd = string.Format("-,POW_LEV,V1_A1,{0},0,1,1,1", power, no);
+									cmd = string.Format("-,POW_LEV,V1_A1,{0},{1},1,1,1", power, no);
 								}
 								else
 								{

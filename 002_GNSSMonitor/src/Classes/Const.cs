@@ -32,6 +32,11 @@ namespace GNSS_Monitor.Classes
                 /// </summary>
                 public const string Logging_Key = "Logging";
                 public const bool Logging_Def = false;
+                /// <summary>
+                /// The IfEN simulator's address, host:port.
+                /// </summary>
+                public const string IfEN_Key = "IfEN";
+                public const string IfEN_Def = "192.168.2.11:10101";
             }
 
             public class AutoControlLog_Section
