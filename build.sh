@@ -21,6 +21,7 @@ sh stubs/native/cpu-registry.sh tests/bin/registry
 export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"
 pkill -f "$PWD/tests/bin/port/" || true   # stand-ins an earlier run may have left
 rm -rf tests/bin/port
+rm -f tests/bin/results.xml
 status=0
 # the modem-line shim lets Mono open the receiver stand-in's pseudo-terminal as a serial port
 LD_PRELOAD="$PWD/002_GNSSMonitor/bin/Debug/net48/libmodemlines.so" MONO_IOMAP=all timeout -k 10 1200 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml "$@" || status=$?

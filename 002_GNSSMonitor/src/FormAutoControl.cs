@@ -2080,6 +2080,10 @@ namespace GNSS_Monitor
                     }
                 }
             }
+            catch (ThreadAbortException)
+            {
+                // the runtime ending the worker as the program exits: the window may be gone
+            }
             catch (Exception ex)
             {
                 e.Cancel = true;
