@@ -16,6 +16,10 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 export XDG_DATA_HOME="$PWD/tests/bin/data"
 rm -rf "$XDG_DATA_HOME"
+# a home of the tests' own: Mono's file dialog starts in the last folder it kept there
+export HOME="$PWD/tests/bin/home"
+rm -rf "$HOME"
+mkdir -p "$HOME"
 # the processor's registry key that the About box reads (stubs/native/cpu-registry.sh)
 sh stubs/native/cpu-registry.sh tests/bin/registry
 export MONO_REGISTRY_PATH="$PWD/tests/bin/registry"

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -56,7 +57,8 @@ namespace Tests
         {
             try
             {
-                if (Form != null && thread.IsAlive) Form.BeginInvoke((Action)(() => Form.Close()));
+                // the windows a test left open go with it: Mono would finalize them after the display is gone
+                if (Form != null && thread.IsAlive) Form.BeginInvoke((Action)(() => { foreach (var f in Form.controlFormList.Values.ToList()) f.Dispose(); Form.Close(); }));
                 thread.Join(20000);
                 Form1.instance = null;
             }

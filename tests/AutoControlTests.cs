@@ -1,0 +1,150 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using GNSS_Monitor;
+using Xunit;
+
+namespace Tests
+{
+    // Option > AutoControl (hidden while IsCUSTMER is true: opened through its handler) running Lua
+    // scenarios against the receiver stand-in and the simulator stand-in's IfEN and GPIB front ends.
+    public class AutoControlTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        static void Scenarios(Action<ProgramRunner, FormAutoControl, Func<string, string>, Func<string>> test)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var gpib = new TcpListener(IPAddress.Loopback, 0);
+            gpib.Start();
+            int gpibPort = ((IPEndPoint)gpib.LocalEndpoint).Port;
+            listener.Stop();
+            gpib.Stop();
+            // the GPIB driver's stand-in (stubs/gpib) reaches the simulator stand-in's gateway here
+            Environment.SetEnvironmentVariable("GPIB_GATEWAY_PORT", gpibPort.ToString());
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/simulator/bin/Debug/net48/Simulator.exe");
+            var start = new ProcessStartInfo("mono", $"\"{exe}\" --ifen-port {port} --gpib-port {gpibPort}") { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables.Remove("LD_PRELOAD");
+            var simLog = new StringBuilder();
+            using (var receiver = new ReceiverRunner())
+            using (var sim = Process.Start(start))
+            using (var run = new ProgramRunner())
+            {
+                sim.OutputDataReceived += (s, e) => { lock (simLog) simLog.AppendLine(e.Data); };
+                sim.BeginOutputReadLine();
+                try
+                {
+                    run.Ui(() =>
+                    {
+                        run.Get<SerialPort>("serialPort1").PortName = "COM9";
+                        run.Form.ConnectPort();
+                        // the setting that points the IfEN simulator at this machine
+                        run.Form.settingFile.SetValue("AutoControl", "IfEN", "127.0.0.1:" + port);
+                        typeof(Form1).GetMethod("toolStripMenuItem_AUTO_CONTROL_Click", Any).Invoke(run.Form, new object[] { null, EventArgs.Empty });
+                    });
+                    var form = (FormAutoControl)run.Ui(() => run.Form.controlFormList[FormAutoControl.NAME]);
+                    // runs a scenario file with the START button and gives the LOG tab's text when it has ended
+                    Func<string, string> play = file =>
+                    {
+                        run.Ui(() => { F<TextBox>(form, "textBox_SCENARIO_FILENAME").Text = file; F<Button>(form, "button_START").PerformClick(); });
+                        var worker = F<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker_SCENARIO");
+                        ProgramRunner.WaitFor(() => run.Ui(() => worker.IsBusy ? null : "done"), 90000);
+                        return run.Ui(() => F<TextBox[]>(form, "textBoxArray")[0].Text);
+                    };
+                    try { test(run, form, play, () => { lock (simLog) return simLog.ToString(); }); }
+                    finally { run.Ui(() => form.Close()); }   // a window left open is finalized after the display is gone
+                }
+                finally
+                {
+                    run.Ui(() => run.Form.DisconnectPort());
+                    sim.Kill();
+                }
+            }
+        }
+
+        static string Write(string name, string text)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "autocontrol-" + name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void LuaScenario_ColdStartsTheReceiver_DrivesTheSimulator_AndReadsTheFix()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                string log = play(Write("cold.lua",
+                    "function main(gui)\n" +
+                    "  _TxConnect(\"IfEN\")\n" +
+                    "  _LoadScenario(\"tokyo.scn\")\n" +
+                    "  _SetPower(-125, \"gps\")\n" +
+                    "  _SimRun()\n" +
+                    "  _SendNmeaCmd(\"_COLDCMD()\")\n" +
+                    "  _PrintLog(\"reply \" .. tostring(_WaitReply(\"[GCD] Done\", 10)))\n" +
+                    "  while _GetNmeaInfo(\"LatitudeDeg\") == 0 do coroutine.yield(true) _SleepMilliSec(200) end\n" +
+                    "  _PrintLog(\"lat \" .. _GetNmeaInfo(\"LatitudeDeg\"))\n" +
+                    "end\n"));
+                Assert.Contains("reply [GCD] Done", log);
+                Assert.Matches(@"lat 35\.\d+", log);
+                Assert.Contains("@GCD", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[3].Text));
+                string s = sim();
+                Assert.Contains("tokyo.scn", s);
+                Assert.Contains("sim run", s);
+                Assert.Contains("-125", s);
+            });
+        }
+
+        [Fact]
+        public void LuaList_RunsEachScript_AndAScriptErrorShowsOnTheErrorTab()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                string a = Write("a.lua", "function main(gui)\n  _TxConnect(\"MEGURO\")\n  _SetPower(-130, \"gps\")\n  _PrintLog(\"first ran\")\nend\n");
+                string b = Write("b.lua", "function main(gui)\n  error(\"broken script\")\nend\n");
+                string c = Write("c.lua", "function main(gui)\n  _PrintLog(\"third ran\")\nend\n");
+                string log = play(Write("list.luaL", string.Join("\n", a, "-- " + b, b, c) + "\n"));
+                Assert.Contains("first ran", log);
+                Assert.Contains("third ran", log);
+                Assert.Contains("broken script", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[1].Text));
+                ProgramRunner.WaitFor(() => sim().Contains("GPIB3 << LV-130DB") ? "" : null, 5000);
+            });
+        }
+
+        [Fact]
+        public void Workbook_RunsTheEnabledRowsScript_AndWritesItsOutCell()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                Write("double.lua", "function main(gui)\n  _XLSOUT[\"Y\"] = tostring(tonumber(_XLSIN[\"X\"]) * 2)\nend\n");
+                string book = Path.Combine(Path.GetTempPath(), "autocontrol-book.xlsx");
+                using (var wb = new ClosedXML.Excel.XLWorkbook())
+                {
+                    var cover = wb.Worksheets.Add("COVER_SHEET");
+                    cover.Cell(1, 1).Value = "[TestSheet]"; cover.Cell(1, 2).Value = "[Enable]";
+                    cover.Cell(2, 1).Value = "TEST_A"; cover.Cell(2, 2).Value = "1";
+                    cover.Cell(3, 1).Value = "[END]";
+                    var test = wb.Worksheets.Add("TEST_A");
+                    test.Cell(1, 1).Value = "[Script]"; test.Cell(1, 2).Value = "X[IN]"; test.Cell(1, 3).Value = "Y[OUT]";
+                    test.Cell(2, 1).Value = "autocontrol-double"; test.Cell(2, 2).Value = "21";
+                    test.Cell(3, 1).Value = "[END]";
+                    wb.SaveAs(book);
+                }
+                string log = play(book);
+                Assert.Contains("Y[out]=42", log);
+                using (var wb = new ClosedXML.Excel.XLWorkbook(book))
+                    Assert.Equal("42", wb.Worksheet("TEST_A").Cell(2, 3).GetString());
+            });
+        }
+    }
+}
