@@ -84,6 +84,10 @@ namespace Tests
         {
             Scenarios((run, form, play, sim) =>
             {
+                // the LOG tab's text goes to its file too, in the log dialog's folder
+                string folder = Path.Combine(Path.GetTempPath(), "autocontrol-logs");
+                Directory.CreateDirectory(folder);
+                run.Ui(() => { run.Form.settingFile.SetValue("AutoControlLog", "OutputFolder", folder); F<CheckBox>(form, "checkBox_LOGGING").Checked = true; });
                 string log = play(Write("cold.lua",
                     "function main(gui)\n" +
                     "  _TxConnect(\"IfEN\")\n" +
@@ -97,6 +101,7 @@ namespace Tests
                     "end\n"));
                 Assert.Contains("reply [GCD] Done", log);
                 Assert.Matches(@"lat 35\.\d+", log);
+                Assert.Contains("reply [GCD] Done", File.ReadAllText(FormAutoControlLog.Log_FileName));
                 Assert.Contains("@GCD", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[3].Text));
                 string s = sim();
                 Assert.Contains("tokyo.scn", s);
