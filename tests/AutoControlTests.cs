@@ -10,6 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using GNSS_Monitor;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -17,8 +18,6 @@ namespace Tests
     // scenarios against the receiver stand-in and the simulator stand-in's IfEN and GPIB front ends.
     public class AutoControlTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         static void Scenarios(Action<ProgramRunner, FormAutoControl, Func<string, string>, Func<string>> test)
         {

@@ -9,6 +9,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using GNSS_Monitor;
 using NMEA_Parser;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -16,9 +17,6 @@ namespace Tests
     // (stubs/receiver/Receiver.Noise.cs, Receiver.Sensor.cs).
     public class ChartWindowsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
 
         // the program connected to the stand-in, with a target (toolStripMenuItem_<target>) and its output
         // kind (NMEA or I2CBINARY); the default target, CXD5603 with NMEA, is put back and the port closed

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GNSS_Monitor;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -15,8 +16,6 @@ namespace Tests
     // receiver stand-in's boot loader (stubs/receiver/Receiver.Firmware.cs), which keeps what it is sent.
     public class FirmwareTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         // connected to the stand-in, with a target of the Target menu; disconnected when disposed (a
         // window closed while connected reconnects at the next start, to a port that is gone)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using GNSS_Monitor;
 using GNSS_Monitor.Classes;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
@@ -15,9 +16,6 @@ namespace Tests
     // are hidden while Form1.IsCUSTMER is true, so their handlers are called as a click calls them.
     public class MapLocationUserButtonTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         static string S(string body)
         {

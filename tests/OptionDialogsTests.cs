@@ -8,14 +8,13 @@ using System.Text;
 using System.Windows.Forms;
 using GNSS_Monitor;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     // The Option menu's dialogs against the receiver stand-in (stubs/receiver/Receiver.Options.cs).
     public class OptionDialogsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Click(Form f, string button) => F<Button>(f, button).PerformClick();
 
         // the program connected to the receiver stand-in (started with args; its folder goes to the test),

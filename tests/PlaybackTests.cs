@@ -7,15 +7,13 @@ using GNSS_Monitor;
 using GNSS_Monitor.Classes;
 using NMEA_Parser;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     // Setup > Playback replays a log into the main window (AppendNMEA, then Form1_Paint parses it).
     public class PlaybackTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         static string S(string body)
         {

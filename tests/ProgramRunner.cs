@@ -65,4 +65,19 @@ namespace Tests
             finally { Monitor.Exit(OneAtATime); }
         }
     }
+
+    // the program's members the tests reach by name, private ones too (a base type's field as well)
+    static class Reflect
+    {
+        public const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T F<T>(object o, string name)
+        {
+            var t = o.GetType();
+            while (t.GetField(name, Any) == null) t = t.BaseType;
+            return (T)t.GetField(name, Any).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
+    }
 }

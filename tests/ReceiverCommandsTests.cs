@@ -11,20 +11,13 @@ using System.Windows.Forms;
 using GNSS_Monitor;
 using NMEA_Parser;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     // The main window's receiver commands against the receiver stand-in (stubs/receiver/Receiver.Commands.cs).
     public class ReceiverCommandsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        internal static T F<T>(object o, string name)
-        {
-            var t = o.GetType();
-            while (t.GetField(name, Any) == null) t = t.BaseType;
-            return (T)t.GetField(name, Any).GetValue(o);
-        }
-
         // the window connected to the stand-in; it closes with the port shut, as Form1_Load reopens a
         // connection left open (on the saved port, COM1 here)
         internal sealed class Connection : IDisposable

@@ -8,6 +8,7 @@ using GNSS_Monitor;
 using NMEA_Parser;
 using Xunit;
 using static Tests.ReceiverCommandsTests;
+using static Tests.Reflect;
 
 namespace Tests
 {

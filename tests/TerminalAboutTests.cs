@@ -12,15 +12,13 @@ using System.Xml.Linq;
 using GNSS_Monitor;
 using Microsoft.Win32;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests
 {
     // Option > Terminal, Debug Terminal, Google earth and Help > About.
     public class TerminalAboutTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
 
         // the program connected to the stand-in (COM9), disconnected at the end as the next start expects
         static void Connected(string args, Action<ProgramRunner, ReceiverRunner> test)
