@@ -57,8 +57,8 @@ namespace Tests
         {
             try
             {
-                // the windows a test left open go with it: Mono would finalize them after the display is gone
-                if (Form != null && thread.IsAlive) Form.BeginInvoke((Action)(() => { foreach (var f in Form.controlFormList.Values.ToList()) f.Dispose(); Form.Close(); }));
+                // the windows a test left open close with it: Mono would finalize them after the display is gone
+                if (Form != null && thread.IsAlive) Form.BeginInvoke((Action)(() => { foreach (var f in Form.controlFormList.Values.ToList()) f.Close(); Form.Close(); }));
                 thread.Join(20000);
                 Form1.instance = null;
             }
