@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Pipes;
 using System.IO.Ports;
 using System.Linq;
 using System.Net;
@@ -87,6 +88,8 @@ namespace Tests
                 string folder = Path.Combine(Path.GetTempPath(), "autocontrol-logs");
                 Directory.CreateDirectory(folder);
                 run.Ui(() => { run.Form.settingFile.SetValue("AutoControlLog", "OutputFolder", folder); F<CheckBox>(form, "checkBox_LOGGING").Checked = true; });
+                // the log tabs' headers stand below the controls above them, with the screen's larger font too
+                Assert.True(run.Ui(() => F<TabControl>(form, "tabControl_LOG").Top >= F<Panel>(form, "panel_FILE_DIALOG").Bottom));
                 string log = play(Write("cold.lua",
                     "function main(gui)\n" +
                     "  _TxConnect(\"IfEN\")\n" +
@@ -106,6 +109,37 @@ namespace Tests
                 Assert.Contains("tokyo.scn", s);
                 Assert.Contains("sim run", s);
                 Assert.Contains("-125", s);
+            });
+        }
+
+        [Fact]
+        public void PowerMeter_CommandsGoOutOnItsPipe_AndItsReadingComesBackToTheScript()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                // the power-meter program's ends: it reads the commands, and answers a stop with its reading
+                var got = new StringBuilder();
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    using (var meter = new NamedPipeServerStream("PowerMeter", PipeDirection.InOut))
+                    {
+                        meter.WaitForConnection();
+                        var reader = new StreamReader(meter);
+                        for (string line; (line = reader.ReadLine()) != null;)
+                        {
+                            lock (got) got.AppendLine(line);
+                            if (line == "_PmStopLog")
+                                using (var back = new NamedPipeClientStream(".", "GNSS_Monitor", PipeDirection.InOut))
+                                {
+                                    back.Connect(5000);
+                                    new StreamWriter(back) { AutoFlush = true }.WriteLine("_PmMA,1.5,3.5,2.25");
+                                }
+                        }
+                    }
+                });
+                string log = play(Write("pm.lua", "function main(gui)\n  _PmStartLog(\"pm.csv\")\n  _PmStopLog()\n  _PrintLog(\"ave \" .. _PmGetAveMA())\nend\n"));
+                Assert.Contains("ave 2.25", log);
+                lock (got) Assert.StartsWith("_PmStartLog,pm.csv\n_PmStopLog\n", got.ToString());
             });
         }
 

@@ -245,10 +245,11 @@ namespace GNSS_Monitor
         private void backgroundWorker_SERVER_DoWork(object sender, DoWorkEventArgs e)
         {
             // Each server worker serves one slot of PipeCommand. The pipe allows up to 8 server
-            // instances under the one name.
+            // instances under the one name. "GNSS_Monitor" is the power-meter program's way back
+            // to AutoControl, so the copies meet under a name of their own.
             int index = (int)e.Argument;
 
-            using (NamedPipeServerStream npss = new NamedPipeServerStream("GNSS_Monitor", PipeDirection.InOut, 8))
+            using (NamedPipeServerStream npss = new NamedPipeServerStream("GNSS_Monitor_Server", PipeDirection.InOut, 8))
             {
                 try
                 {
@@ -294,11 +295,11 @@ namespace GNSS_Monitor
         /// </summary>
         private void backgroundWorker_CLIENT_DoWork(object sender, DoWorkEventArgs e)
         {
-            using (NamedPipeClientStream npcs = new NamedPipeClientStream(".", "GNSS_Monitor", PipeDirection.InOut, PipeOptions.None, TokenImpersonationLevel.Impersonation))
+            using (NamedPipeClientStream npcs = new NamedPipeClientStream(".", "GNSS_Monitor_Server", PipeDirection.InOut, PipeOptions.None, TokenImpersonationLevel.Impersonation))
             {
                 try
                 {
-                    // Connect blocks until a GNSS_Monitor server pipe exists on this machine ("."; Mono
+                    // Connect blocks until the first copy's server pipe exists on this machine ("."; Mono
                     // refuses any other server name, "localhost" too).
                     npcs.Connect();
 

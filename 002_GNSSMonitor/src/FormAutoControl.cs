@@ -2050,8 +2050,8 @@ namespace GNSS_Monitor
             var worker = sender as BackgroundWorker;
             try
             {
-                // Up to 4 server instances may share the pipe name. WaitForConnection blocks until
-                // a client connects, so a cancel request is seen only after that.
+                // Up to 4 server instances may share the pipe name. The wait for a client sees a
+                // cancel request every 100 ms, so a closed window's instance takes no reading.
                 using (var pipeServer = new NamedPipeServerStream("GNSS_Monitor", PipeDirection.InOut, 4))
                 {
                     using (var reader = new StreamReader(pipeServer))
@@ -2068,7 +2068,10 @@ namespace GNSS_Monitor
 
                             if (!pipeServer.IsConnected)
                             {
-                                pipeServer.WaitForConnection();
+                                System.Threading.Tasks.Task connect = pipeServer.WaitForConnectionAsync();
+                                while (!connect.Wait(100))
+                                    if (worker.CancellationPending)
+                                        return;
                             }
                             else if (!reader.EndOfStream)
                             {
@@ -2127,6 +2130,8 @@ namespace GNSS_Monitor
 
         private void formAutoControl_Load(object sender, EventArgs e)
         {
+            // the font's scaling, when the screen's font is larger, grows the tabs after SizeChanged sized them
+            FormAutoControl_SizeChanged(this, EventArgs.Empty);
             // Tab page i receives text box i, so LOG value i logs to the tab at the same position.
             for (int index = 0; index < (int)LOG.MAX; index++)
             {
@@ -2355,7 +2360,7 @@ namespace GNSS_Monitor
                             else
                             {
                                 // メッセージ送る
-                                lock (this)
+                                lock (this.sendPmCmdList)
                                 {
                                     if (this.sendPmCmdList.Count != 0)
                                     {
