@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
 using System.IO.Ports;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -154,6 +155,24 @@ namespace Tests
                 Assert.Contains("third ran", log);
                 Assert.Contains("broken script", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[1].Text));
                 ProgramRunner.WaitFor(() => sim().Contains("GPIB3 << LV-130DB") ? "" : null, 5000);
+            });
+        }
+
+        [Fact]
+        public void ScriptSyntaxError_ShowsItsBoxOnTheWindowsThread_AndTheScenarioEndsAfterOK()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                string file = Write("syntax.lua", "function main(gui)\n  _PrintLog(\"x\"\nend\n");
+                run.Ui(() => { F<TextBox>(form, "textBox_SCENARIO_FILENAME").Text = file; F<Button>(form, "button_START").PerformClick(); });
+                // a box of the worker's thread freezes the window under Mono: Ui times out, or the box needs Invoke
+                var box = ProgramRunner.WaitFor(() => run.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")), 30000);
+                bool onWorker = run.Ui(() => box.InvokeRequired);
+                box.Invoke(new Action(box.Close));   // OK, on the box's own thread
+                Assert.False(onWorker);
+                var worker = F<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker_SCENARIO");
+                ProgramRunner.WaitFor(() => run.Ui(() => worker.IsBusy ? null : "done"), 30000);
+                Assert.Equal("Canceled.", run.Ui(() => F<ToolStripStatusLabel>(form, "toolStripStatusLabel_STATUS").Text));
             });
         }
 

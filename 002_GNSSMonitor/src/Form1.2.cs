@@ -673,7 +673,7 @@ namespace GNSS_Monitor
 
         public static void ErrorMessage(string mes)
         {
-            System.Windows.Forms.MessageBox.Show(mes);
+            GetInstance().Invoke(new Action(() => System.Windows.Forms.MessageBox.Show(mes)));
         }
 
         /// <summary>

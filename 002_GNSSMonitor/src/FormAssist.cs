@@ -272,7 +272,7 @@ namespace GNSS_Monitor
             {
                 // e.Cancel marks the run as failed, and RunWorkerCompleted then reports it.
                 if (PopupEnable == true)
-                    MessageBox.Show(ex.Message);
+                    this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
                 e.Cancel = true;
             }
         }

@@ -749,7 +749,7 @@ namespace GNSS_Monitor
 
         public int Popup(string mess)
         {
-            MessageBox.Show(mess);
+            this.Invoke(new Action(() => MessageBox.Show(mess)));
             return 1;
         }
 
@@ -1746,7 +1746,7 @@ namespace GNSS_Monitor
                         }
                         catch (Exception e)
                         {
-                            MessageBox.Show(string.Format("スクリプトファイル実行中にエラーが発生しました。{0}{1}", Environment.NewLine, e.Message));
+                            this.Invoke(new Action(() => MessageBox.Show(string.Format("スクリプトファイル実行中にエラーが発生しました。{0}{1}", Environment.NewLine, e.Message))));
                             return (false);
                         }
                         finally
@@ -1764,7 +1764,7 @@ namespace GNSS_Monitor
                     }
                 }
             }
-            MessageBox.Show("can't found parameter {0}", fileName);
+            this.Invoke(new Action(() => MessageBox.Show("can't found parameter {0}", fileName)));
             return (false);
         }
 
@@ -1927,7 +1927,7 @@ namespace GNSS_Monitor
                         }
                         else
                         {
-                            MessageBox.Show("can't found {0}", result);
+                            this.Invoke(new Action(() => MessageBox.Show("can't found {0}", result)));
                         }
                     }
                 }
