@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
 using System.IO.Ports;
@@ -31,16 +30,12 @@ namespace Tests
             gpib.Stop();
             // the GPIB driver's stand-in (stubs/gpib) reaches the simulator stand-in's gateway here
             Environment.SetEnvironmentVariable("GPIB_GATEWAY_PORT", gpibPort.ToString());
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/simulator/bin/Debug/net48/Simulator.exe");
-            var start = new ProcessStartInfo("mono", $"\"{exe}\" --ifen-port {port} --gpib-port {gpibPort}") { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables.Remove("LD_PRELOAD");
-            var simLog = new StringBuilder();
+            // its serial end is the program's /dev/ttyUSB8
+            string simFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../sim"));
+            ReceiverRunner.Script("simulator", "start", simFolder, $"--ifen-port {port} --gpib-port {gpibPort}");
             using (var receiver = new ReceiverRunner())
-            using (var sim = Process.Start(start))
             using (var run = new ProgramRunner())
             {
-                sim.OutputDataReceived += (s, e) => { lock (simLog) simLog.AppendLine(e.Data); };
-                sim.BeginOutputReadLine();
                 try
                 {
                     run.Ui(() =>
@@ -60,13 +55,13 @@ namespace Tests
                         ProgramRunner.WaitFor(() => run.Ui(() => worker.IsBusy ? null : "done"), 90000);
                         return run.Ui(() => F<TextBox[]>(form, "textBoxArray")[0].Text);
                     };
-                    try { test(run, form, play, () => { lock (simLog) return simLog.ToString(); }); }
+                    try { test(run, form, play, () => File.ReadAllText(Path.Combine(simFolder, "simulator.log"))); }
                     finally { run.Ui(() => form.Close()); }   // a window left open is finalized after the display is gone
                 }
                 finally
                 {
                     run.Ui(() => run.Form.DisconnectPort());
-                    sim.Kill();
+                    ReceiverRunner.Script("simulator", "stop", simFolder, "");
                 }
             }
         }
@@ -155,6 +150,33 @@ namespace Tests
                 Assert.Contains("third ran", log);
                 Assert.Contains("broken script", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[1].Text));
                 ProgramRunner.WaitFor(() => sim().Contains("GPIB3 << LV-130DB") ? "" : null, 5000);
+            });
+        }
+
+        [Fact]
+        public void SpirentSimGen_OnTheListedSerialPort_TakesTheScenarioCommands_AndItsRepliesReachTheScript()
+        {
+            Scenarios((run, form, play, sim) =>
+            {
+                run.Ui(() => { F<ComboBox>(form, "comboBox_SIMULATOR").SelectedItem = "SPIRENT(SimGEN)"; F<ComboBox>(form, "comboBox_SSERIAL_PORT").SelectedItem = "/dev/ttyUSB8"; });
+                Assert.Equal("/dev/ttyUSB8", run.Ui(() => F<ComboBox>(form, "comboBox_SSERIAL_PORT").SelectedItem));
+                string log = play(Write("spirent.lua",
+                    "function main(gui)\n" +
+                    "  _TxConnect(\"SPIRENT\")\n" +
+                    "  _LoadScenario(\"tokyo.scn\")\n" +
+                    "  _PrintLog(\"reply \" .. tostring(_WaitTxReply(\"SC OK\", 5)))\n" +
+                    "  _SetPower(-125, \"gps\")\n" +
+                    "  _SetPower(-128, \"glonass\")\n" +
+                    "  _SimRun()\n" +
+                    "  _PrintLog(\"reply \" .. tostring(_WaitTxReply(\"RU OK\", 5)))\n" +
+                    "  _SimStop()\n" +
+                    "end\n"));
+                Assert.Contains("reply SC OK tokyo.scn", log);
+                Assert.Contains("reply RU OK running", log);
+                Assert.Matches("POW_LEV OK GLONASS/0 -128.0(.|\n)*EN OK stopped", run.Ui(() => F<TextBox[]>(form, "textBoxArray")[5].Text));
+                string s = sim();
+                Assert.Contains("serial << -,POW_LEV,V1_A1,5,GPS,0,0,1,1,1,1", s);
+                Assert.Contains("POW_LEV OK GPS/0 -125.0", s);
             });
         }
 

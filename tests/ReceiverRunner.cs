@@ -16,16 +16,17 @@ namespace Tests
         {
             Folder = Path.Combine(Root, "tests/bin/port");
             Process.Start("pkill", $"-f {Folder}/gnss-device").WaitForExit();   // what an earlier run may have left
-            try { Script("start", args); }
-            catch (Exception) { Script("stop", ""); Script("start", args); }   // a first start of Mono may be slow
+            try { Script("receiver", "start", Folder, args); }
+            catch (Exception) { Script("receiver", "stop", Folder, ""); Script("receiver", "start", Folder, args); }   // a first start of Mono may be slow
             Directory.SetCurrentDirectory(Folder);
         }
 
         public string Log => File.ReadAllText(Path.Combine(Folder, "receiver.log"));
 
-        void Script(string command, string args)
+        // a stand-in's start.sh (stubs/<stub>) in a folder
+        public static void Script(string stub, string command, string folder, string args)
         {
-            var start = new ProcessStartInfo("bash", $"{Root}/stubs/receiver/start.sh {command} {Folder} {args}") { UseShellExecute = false, RedirectStandardOutput = true };
+            var start = new ProcessStartInfo("bash", $"{Root}/stubs/{stub}/start.sh {command} {folder} {args}") { UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables.Remove("LD_PRELOAD");   // the program's shim and path mapping are not the stand-in's
             start.EnvironmentVariables.Remove("MONO_IOMAP");
             var p = Process.Start(start);
@@ -37,7 +38,7 @@ namespace Tests
         public void Dispose()
         {
             Directory.SetCurrentDirectory(oldFolder);
-            Script("stop", "");
+            Script("receiver", "stop", Folder, "");
         }
     }
 }

@@ -386,9 +386,15 @@ namespace GNSS_Monitor
 
         public bool ConnectSimulator(Simulator satelitte)
         {
+            bool wasOpen = serialPort_SPIRENT.IsOpen;
             if (!satelitte.Connect())
             {
                 return false;
+            }
+            // SPIRENT's replies come through DataReceived, which Mono raises through its helper
+            if (!wasOpen && serialPort_SPIRENT.IsOpen)
+            {
+                MonoSerial.RaiseDataReceived(serialPort_SPIRENT, serialPort_DataReceived);
             }
             this.simulator = satelitte;
             this.simulator.logger = ((cmd) =>
@@ -1855,7 +1861,7 @@ namespace GNSS_Monitor
                         result = this.ConnectSimulator(new SimulatorMEGURO_MSG6020(spilentPortName, this.serialPort_MEGURO_MSG2060));
                         break;
                     case "SPIRENT":
-                        if (this.currentSimulatorName.IndexOf("SIMGEN") >= 0)
+                        if (this.currentSimulatorName.ToUpper().IndexOf("SIMGEN") >= 0)
                         {
                             result = this.ConnectSimulator(new SimulatorSPIRENT(spilentPortName, true, this.serialPort_SPIRENT));
                         }
