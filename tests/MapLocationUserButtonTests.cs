@@ -104,6 +104,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Map_WithUserMaps_ListsThem_AndShowsTheChosenOnesImage_WithTheFixes()
+        {
+            // the work folder's Bitmap/UserMap.txt names two user maps whose images lie beside it
+            string folder = Path.Combine(Path.GetTempPath(), "usermaps");
+            Directory.CreateDirectory(Path.Combine(folder, "Bitmap"));
+            new System.Drawing.Bitmap(300, 200).Save(Path.Combine(folder, "Bitmap", "park.png"));
+            new System.Drawing.Bitmap(400, 250).Save(Path.Combine(folder, "Bitmap", "field.png"));
+            File.WriteAllText(Path.Combine(folder, "Bitmap", "UserMap.txt"), "Park 35.6896 139.7006 1.0 1.0 park.png\nField 35.0 139.0 2.0 2.0 field.png\n");
+            string old = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(folder);
+            try
+            {
+                using (var run = new ProgramRunner())
+                {
+                    var map = OpenMap(run);   // the first user map is chosen as the map opens
+                    Assert.Equal("Park Field 300", run.Ui(() => string.Join(" ", F<ComboBox>(map, "comboBox_PortNumber").Items.Cast<string>().Skip(10)) + " " + map.pictureBox.Image.Width));
+                    run.Ui(() => map.comboBox_PortNumber_SelectionChangeCommitted_Common(11));
+                    ProgramRunner.WaitFor(() => run.Ui(() => map.Change ? null : map), 5000);
+                    Epoch(run, "3500.0000", "13900.0000", 3, 0);   // the second map's centre
+                    Plots(run, map, 1);
+                    Assert.Equal("400 0 0", run.Ui(() => { var r = $"{map.pictureBox.Image.Width} {map.Y[0, 0]} {map.X[0, 0]}"; map.Close(); return r; }));
+                }
+            }
+            finally { Directory.SetCurrentDirectory(old); }
+        }
+
+        [Fact]
         public void Location_AddedInSetup_IsThePositionDiagramsReference_AfterARestart()
         {
             try

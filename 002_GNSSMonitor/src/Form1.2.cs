@@ -977,12 +977,12 @@ namespace GNSS_Monitor
                 this.formMap.Show();
                 if (this.formMap.NumUserMap != 0)
                 {
-                    string filename = ".\\Bitmap\\";
+                    string filename = "Bitmap";
                     string[] array = this.formMap.UserMap[0].Split(new char[]
                     {
                         ' '
                     });
-                    filename += array[5];
+                    filename = Path.Combine(filename, array[5]);
                     this.formMap.pictureBox.Image = System.Drawing.Image.FromFile(filename);
                     this.formMap.comboBox_PortNumber_SelectionChangeCommitted_Common(10);
                     return;

@@ -620,9 +620,9 @@ namespace GNSS_Monitor
 					// the track data.
 					if (formMap.Course == 10)
 					{
-						string path = ".\\Bitmap\\";
+						string path = "Bitmap";
 						string[] str2 = formMap.UserMap[formMap.CurrentUserMap].Split(new char[] { ' ' });
-						path = path.Insert(path.Length, str2[5]);
+						path = Path.Combine(path, str2[5]);
 						formMap.pictureBox.Image = Image.FromFile(path);
 					}
 					else if (formMap.Course != 9)
