@@ -31,5 +31,30 @@ namespace Tests
                 Assert.True(run.Ui(() => run.Get<ToolStripMenuItem>("toolStripMenuItem_ON").Enabled));
             }
         }
+
+        [Fact]
+        public void WithAnEpochEndTheReceiverNeverSends_TheNmeaTimeoutFlushesEachEpoch()
+        {
+            using (new ReceiverRunner("--lat 35.5 --lon 139.25"))
+            using (var run = new ProgramRunner())
+            {
+                var nmea = run.Get<Parser[]>("nmea")[0];
+                run.Ui(() =>
+                {
+                    // Option > GLL (a sentence the stand-in does not send), NMEA Timeout[ms] 100
+                    run.Get<ToolStripComboBox>("toolStripComboBox_NMEA_SENTENCE").SelectedIndex = 1;
+                    run.Get<ToolStripMenuItem>("toolStripMenuItem_NMEA_TIMEOUT").Checked = true;
+                    run.Get<ToolStripTextBox>("toolStripTextBox_NMEA_TIMEOUT").Text = "100";
+                    Reflect.Call(run.Form, "toolStripTextBox_NMEA_TIMEOUT_Click", null, EventArgs.Empty);
+                    run.Get<SerialPort>("serialPort1").PortName = "COM9";
+                    run.Form.ConnectPort();
+                });
+                // the epochs a second apart, each ended by the timeout
+                var first = ProgramRunner.WaitFor(() => nmea.Time != null && nmea.Time.HasValueHMS ? nmea.Time : null, 15000);
+                ProgramRunner.WaitFor(() => nmea.Time.Second != first.Second ? nmea : null, 5000);
+                Assert.Equal(35.5, nmea.Fix.GetLatitudeDegree(), 4);
+                run.Ui(() => run.Form.DisconnectPort());
+            }
+        }
     }
 }

@@ -112,8 +112,9 @@ namespace GNSS_Monitor
                 {
                     // The timer is stopped and the NMEA timeout stopwatch is reset while bytes are
                     // handled. The finally block restarts both, so the stopwatch measures only the
-                    // gap since the last burst.
-                    timer_TTFF.Enabled = false;
+                    // gap since the last burst. The timer is switched on the window's thread: one
+                    // switched from this thread stops ticking under Mono.
+                    BeginInvoke(new Action(() => timer_TTFF.Enabled = false));
                     lock (swtNMEA_TIMEOUT)
                     {
                         swtNMEA_TIMEOUT.Reset();
@@ -177,7 +178,7 @@ namespace GNSS_Monitor
                     {
                         swtNMEA_TIMEOUT.Start();
                     }
-                    timer_TTFF.Enabled = true;
+                    BeginInvoke(new Action(() => timer_TTFF.Enabled = true));
                     this.setSerialReceivedFlag(false);
                 }
             }
