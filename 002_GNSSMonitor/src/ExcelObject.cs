@@ -55,7 +55,7 @@ namespace GNSS_Monitor
                 this.pathName = Path.GetDirectoryName(fileName).Replace("\\", "/");
             }
             catch ( Exception ex) {
-                Form1.GetInstance().Invoke(new Action(() => System.Windows.Forms.MessageBox.Show(ex.Message)));
+                Form1.ErrorMessage(ex.Message);
             }
         }
 

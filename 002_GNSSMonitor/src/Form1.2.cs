@@ -671,6 +671,9 @@ namespace GNSS_Monitor
             }
         }
 
+        /// <summary>
+        /// Shown on the window's thread: a box of a worker thread hangs Mono's X11 driver.
+        /// </summary>
         public static void ErrorMessage(string mes)
         {
             GetInstance().Invoke(new Action(() => System.Windows.Forms.MessageBox.Show(mes)));

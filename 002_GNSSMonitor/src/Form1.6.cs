@@ -285,7 +285,7 @@ namespace GNSS_Monitor
                 catch (Exception err)
                 {
                     // A broken connection or write failure ends this worker after the message box.
-                    this.Invoke(new Action(() => MessageBox.Show(err.Message)));
+                    ErrorMessage(err.Message);
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace GNSS_Monitor
                 }
                 catch (Exception err)
                 {
-                    this.Invoke(new Action(() => MessageBox.Show(err.Message)));
+                    ErrorMessage(err.Message);
                 }
             }
         }

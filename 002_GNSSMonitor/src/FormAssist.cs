@@ -272,7 +272,7 @@ namespace GNSS_Monitor
             {
                 // e.Cancel marks the run as failed, and RunWorkerCompleted then reports it.
                 if (PopupEnable == true)
-                    this.Invoke(new Action(() => MessageBox.Show(ex.Message)));
+                    Form1.ErrorMessage(ex.Message);
                 e.Cancel = true;
             }
         }

@@ -39,7 +39,7 @@ namespace GNSS_Monitor
             catch (Exception e)
             {
                 Disconnect();
-                Form1.GetInstance().Invoke(new Action(() => System.Windows.Forms.MessageBox.Show(e.Message)));
+                Form1.ErrorMessage(e.Message);
             }
         }
 
@@ -55,7 +55,7 @@ namespace GNSS_Monitor
             catch (Exception e)
             {
                 Disconnect();
-                Form1.GetInstance().Invoke(new Action(() => System.Windows.Forms.MessageBox.Show(e.Message)));
+                Form1.ErrorMessage(e.Message);
             }
         }
     }
