@@ -64,8 +64,6 @@ namespace GNSS_Monitor
         /// </summary>
         public void Dispose()
         {
-            // only a COM object is counted by the runtime; the workbook stand-in is a plain one
-            Action<object> release = o => { if (System.Runtime.InteropServices.Marshal.IsComObject(o)) System.Runtime.InteropServices.Marshal.ReleaseComObject(o); };
             if (col != null)
             {
                 release(col);
@@ -94,11 +92,31 @@ namespace GNSS_Monitor
                 excelObject = null;
             }
         }
+        // only a COM object is counted by the runtime; the workbook stand-in is a plain one
+        static void release(object o)
+        {
+            if (System.Runtime.InteropServices.Marshal.IsComObject(o)) System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
+        }
         public bool Run(BackgroundWorker bgworker, FormAutoControl autoPositionning, Action<String> updateScriptName) {
             switch ( mainMode) {
                 // Sheet indices start at 1, and one sheet is visited per call.
                 case 0:                     // シートを検索する
-                    if ( sheetIndex <= workbookObject.Sheets.Count) {
+                    if ( workbookObject != null && sheetIndex <= workbookObject.Sheets.Count) {
+                        if (col != null)
+                        {
+                            release(col);
+                            col = null;
+                        }
+                        if (row != null)
+                        {
+                            release(row);
+                            row = null;
+                        }
+                        if (workSheet != null)
+                        {
+                            release(workSheet);
+                            workSheet = null;
+                        }
                         this.workSheet    = (Worksheet)workbookObject.Sheets[sheetIndex];
                         string sheetName  = workSheet.Name.Trim();
                         // The cover sheet fills the list of sheets to run. It must come before the
@@ -173,6 +191,9 @@ namespace GNSS_Monitor
                                 this.outVarDict = new Dictionary<String, int>();
                                 this.outVarArg = new Dictionary<String, string>();
                                 this.idxScriptColumn = 0;
+                                this.idxScriptPathColumn = -1;
+                                this.idxEnableColumn = -1;
+                                this.scriptName = "";
                                 mainMode++;
                                 numRow = 1;
                                 autoPositionning.UpdateLog( string.Format("テスト実行[{0}]", sheetName) );
