@@ -174,18 +174,10 @@ namespace GNSS_Monitor
         {
             try
             {
-                if (checkBox_ERASE_FIRMWARE.Checked)
-                {
-                    // フラッシュ消去
-                    sendFer();
-                    // Fixed pause after "@fer" before the files are loaded and "@udl" is sent.
-                    Thread.Sleep(1000);
-                }
-
                 // アップデートファイルのロード
                 byte[] updaterData;
-                // The files are read only after the optional erase, so an unreadable path ends the
-                // run with the flash already erased.
+                // The files are read before the optional erase, so an unreadable path ends the
+                // run with the flash untouched.
                 using (var fs = new FileStream(textBox_UPDATER_FILE.Text, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     updaterData = new byte[fs.Length];
@@ -219,6 +211,14 @@ namespace GNSS_Monitor
                     }
                 }
                 updateLog("### load firmware completed [" + textBox_CONFIG_FILE.Text + "]");
+
+                if (checkBox_ERASE_FIRMWARE.Checked)
+                {
+                    // フラッシュ消去
+                    sendFer();
+                    // Fixed pause after "@fer" before "@udl" is sent.
+                    Thread.Sleep(1000);
+                }
 
                 const int CHUNK_SIZE_SIG = (14);
                 const int CHUNK_SIZE = (1024 * 32) + CHUNK_SIZE_SIG;
@@ -381,6 +381,11 @@ namespace GNSS_Monitor
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+
             BeginInvoke(new Action(() =>
             {
                 // Only a successful run closes the dialog; on failure it stays open with the log
