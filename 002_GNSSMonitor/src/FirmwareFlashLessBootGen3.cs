@@ -382,7 +382,7 @@ namespace GNSS_Monitor
                 {
                     if (backgroundWorker.CancellationPending)
                     {
-                        retStatus = true;
+                        retStatus = false;
                         break;
                     }
 
