@@ -18,13 +18,17 @@ namespace GNSS_Monitor
             if (IsOBBEVIK)
             {
                 // STEF仕様ではcommon処理をバイパス
-                pictureBox_SATELLITE_Paint(null, new PaintEventArgs(Graphics.FromImage(this.pictureBox_SATELLITE.Image), new Rectangle()));
+                using (Graphics gs = Graphics.FromImage(this.pictureBox_SATELLITE.Image))
+                using (PaintEventArgs pe = new PaintEventArgs(gs, new Rectangle()))
+                {
+                    pictureBox_SATELLITE_Paint(null, pe);
+                }
                 this.pictureBox_IMAGE.Invalidate();
             }
             // 俯瞰図
             else
             {
-                Pen penv = new Pen(Color.DeepSkyBlue);
+                Pen penv = Pens.DeepSkyBlue;
                 Graphics gv = e.Graphics;
                 // 個別pictureboxへ描画するため、offsetが必要
                 int calc_x = 298 - (this.comboBox_NAVIGATION_LEFT.Location.X + this.groupBox_NAVIGATION.Location.X);
@@ -50,7 +54,7 @@ namespace GNSS_Monitor
         /// </summary>
         private void Form1_Paint_Common(Graphics g, MONITOR mode, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.LightGray);
+            Pen pen = Pens.LightGray;
             // 高度、DOP(POS/VEL)、TCXO、TTFF、VEL
             switch (mode)
             {
@@ -64,7 +68,7 @@ namespace GNSS_Monitor
                     g.DrawLine(pen, 291 + x - diff_x, BOTTOM_Y_TTFF - diff_y, 600 + x - diff_x, BOTTOM_Y_TTFF - diff_y); //下
                     g.DrawLine(pen, 291 + x - diff_x, 457 - diff_y, 291 + x - diff_x, BOTTOM_Y_TTFF - diff_y);									//左
                     // 横線
-                    pen = new Pen(Color.DimGray);
+                    pen = Pens.DimGray;
                     int numvmi = 5; // TTFFは別途
                     int numvhi = 25; // TTFFの横線は別途
                     int MEASURE_BAR_HEIGHT = 50;
@@ -75,7 +79,7 @@ namespace GNSS_Monitor
                     {
                         g.DrawLine(pen, 291 + x - diff_x, BOTTOM_Y_TTFF - i * posvalhi - diff_y, 600 + x - diff_x, BOTTOM_Y_TTFF - i * posvalhi - diff_y);
                     }
-                    pen = new Pen(Color.LightGray);
+                    pen = Pens.LightGray;
                     for (int i = 1; i <= numvmi; i++)
                     {
                         // 横線
@@ -98,7 +102,7 @@ namespace GNSS_Monitor
                 case MONITOR.SAT:
                     // The crosshair at x 430 and y 604 sits at the center of the 261 to 600 by 457
                     // to 752 panel.
-                    pen = new Pen(Color.Yellow);
+                    pen = Pens.Yellow;
                     // 横線
                     g.DrawLine(pen, 261 + x - diff_x, 604 - diff_y, 600 + x - diff_x, 604 - diff_y);
                     // 縦線
@@ -112,7 +116,7 @@ namespace GNSS_Monitor
                     break;
                 // 方位
                 case MONITOR.AZIMUTH:
-                    pen = new Pen(Color.LightGray);
+                    pen = Pens.LightGray;
                     // 縦線
                     int r = WIDTH;
                     for (int i = 0; i <= 3; i++)
@@ -124,7 +128,7 @@ namespace GNSS_Monitor
                     }
                     // 横線
                     g.DrawLine(pen, 291 + x - diff_x, 604 - diff_y, 600 + x - diff_x, 604 - diff_y);
-                    pen = new Pen(Color.DimGray);
+                    pen = Pens.DimGray;
                     for (int i = 1; i <= 6; i++)
                     {
                         g.DrawLine(pen, 291 + x - diff_x, 604 - i * r - diff_y, 600 + x - diff_x, 604 - i * r - diff_y);
@@ -207,7 +211,7 @@ namespace GNSS_Monitor
 
         private void PaintAltitude(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.Lime);
+            Pen pen = Pens.Lime;
             // 直近2点から平均値を出し、それを縦軸の中央点とする
             int i, top_y, bottom_y;
             int alt = 0;
@@ -242,7 +246,7 @@ namespace GNSS_Monitor
             {
                 // The RAW altitude trace is scaled with its own Max_alt and Min_alt in
                 // positionDiagramRAW, independently of the filtered trace.
-                pen = new Pen(Color.Blue);
+                pen = Pens.Blue;
                 // 直近2点から平均値を出し、それを縦軸の中央点とする
                 alt = 0;
                 alt_ave = 0;
@@ -269,7 +273,7 @@ namespace GNSS_Monitor
 
         private void PaintAzimuth(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.Lime);
+            Pen pen = Pens.Lime;
             int i, top_y, bottom_y;
             int deg = 0;
             // 最近のグラフ(直近5点)で、方位角が150～210° (CenterIs0)又は330～30° (CenterIs180) に入っているか
@@ -320,7 +324,7 @@ namespace GNSS_Monitor
             // FIX時はRAW値を表示
             if (nmea[0].Fix.IsFixed())
             {
-                pen = new Pen(Color.Blue);
+                pen = Pens.Blue;
                 deg = 0;
                 // 最近のグラフ(直近5点)で、方位角が150～210° (CenterIs0)又は330～30° (CenterIs180) に入っているか
                 for (i = 82; i > 77; i--)
@@ -389,9 +393,9 @@ namespace GNSS_Monitor
             positionDiagram[0].Max_dop = max;
             positionDiagram[0].Min_dop = min;
             // グラフ
-            Pen pen_p = new Pen(Color.Lime);
-            Pen pen_h = new Pen(Color.Yellow);
-            Pen pen_v = new Pen(Color.Violet);
+            Pen pen_p = Pens.Lime;
+            Pen pen_h = Pens.Yellow;
+            Pen pen_v = Pens.Violet;
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
                 // v, h, p の順に描く
@@ -436,9 +440,9 @@ namespace GNSS_Monitor
             positionDiagram[0].Max_dop = max;
             positionDiagram[0].Min_dop = min;
             // グラフ
-            Pen pen_p = new Pen(Color.Lime);
-            Pen pen_h = new Pen(Color.Yellow);
-            Pen pen_v = new Pen(Color.Violet);
+            Pen pen_p = Pens.Lime;
+            Pen pen_h = Pens.Yellow;
+            Pen pen_v = Pens.Violet;
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
                 for (int j = 2; j >= 0; j--)
@@ -494,10 +498,10 @@ namespace GNSS_Monitor
             // 各座標はデザインリソース参照
 
             TextBox[] textBoxArray = (x != 0) ? textBoxLvlArrayR : textBoxLvlArrayL;
-            initLevelBar(g, new Pen(Color.Gray), x - diff_x, diff_y, textBoxArray);
+            initLevelBar(g, Pens.Gray, x - diff_x, diff_y, textBoxArray);
             
-            Pen penOutside = new Pen(Color.Yellow);
-            Pen penInside = new Pen(Color.Lime);
+            Pen penOutside = Pens.Yellow;
+            Pen penInside = Pens.Lime;
 
             for (int i = 0; i < 16; i++)
             {
@@ -517,12 +521,12 @@ namespace GNSS_Monitor
             // 各座標はデザインリソース参照
 
             TextBox[] textBoxArray = (x != 0) ? textBoxLvlArrayR : textBoxLvlArrayL;
-            initLevelBar(g, new Pen(Color.Gray), x - diff_x, diff_y, textBoxArray);
+            initLevelBar(g, Pens.Gray, x - diff_x, diff_y, textBoxArray);
 
-            Pen penOutsideFIX = new Pen(Color.White);
-            Pen penInsideFIX = new Pen(Color.SkyBlue);
-            Pen penOutsideAVG = new Pen(Color.Yellow);
-            Pen penInsideAVG = new Pen(Color.Lime);
+            Pen penOutsideFIX = Pens.White;
+            Pen penInsideFIX = Pens.SkyBlue;
+            Pen penOutsideAVG = Pens.Yellow;
+            Pen penInsideAVG = Pens.Lime;
 
             int cnt = 0;
 
@@ -563,12 +567,12 @@ namespace GNSS_Monitor
             // 各座標はデザインリソース参照
 
             TextBox[] textBoxArray = (x != 0) ? textBoxLvlArrayR : textBoxLvlArrayL;
-            initLevelBar(g, new Pen(Color.Gray), x - diff_x, diff_y, textBoxArray);
+            initLevelBar(g, Pens.Gray, x - diff_x, diff_y, textBoxArray);
 
-            Pen penOutsideFIX = new Pen(Color.White);
-            Pen penInsideFIX = new Pen(Color.SkyBlue);
-            Pen penOutsideAVG = new Pen(Color.Yellow);
-            Pen penInsideAVG = new Pen(Color.Lime);
+            Pen penOutsideFIX = Pens.White;
+            Pen penInsideFIX = Pens.SkyBlue;
+            Pen penOutsideAVG = Pens.Yellow;
+            Pen penInsideAVG = Pens.Lime;
 
             int cnt = 0;
 
@@ -599,7 +603,7 @@ namespace GNSS_Monitor
 
         public void PaintTCXO(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.Lime);
+            Pen pen = Pens.Lime;
             int i, top_y, bottom_y;
             int ave = 0;
             int num = 0;
@@ -626,7 +630,7 @@ namespace GNSS_Monitor
 
         public void PaintCurrent(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.Lime);
+            Pen pen = Pens.Lime;
             int i, top_y, bottom_y;
             int ave = 0;
             int num = 0;
@@ -653,7 +657,7 @@ namespace GNSS_Monitor
 
         public void PaintTTFF(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.LightGray);
+            Pen pen = Pens.LightGray;
 
             int widh = 5;
             int posvalvi = 10;
@@ -705,8 +709,8 @@ namespace GNSS_Monitor
             // 長方形の表示
             int num;
             Pen pen2, pen3;
-            pen2 = new Pen(Color.Lime);
-            pen3 = new Pen(Color.Yellow);
+            pen2 = Pens.Lime;
+            pen3 = Pens.Yellow;
             for (i = 1; i < ii; i++)
             {
                 num = (int)formTTFF.Dist[i];
@@ -748,7 +752,7 @@ namespace GNSS_Monitor
                         num = 1;
                         posvalvi = 1;
                     }
-                    pen = new Pen(Color.Pink);
+                    pen = Pens.Pink;
                     g.DrawRectangle(pen, 291 + (i - 1) * widh + x - diff_x, BOTTOM_Y_TTFF - num * posvalvi - diff_y, widh, num * posvalvi);
                 }
             }
@@ -756,7 +760,7 @@ namespace GNSS_Monitor
 
         public void PaintVelocity(Graphics g, int x, int diff_x, int diff_y)
         {
-            Pen pen = new Pen(Color.Lime);
+            Pen pen = Pens.Lime;
             int i, top_y, bottom_y;
             int ave = 0;
             int num = 0;
@@ -786,7 +790,7 @@ namespace GNSS_Monitor
                 // The RAW speed overlay needs only a fix, unlike the altitude overlay, which also
                 // needs GetPSRMC_NEW. It reads Speed rather than Vel and keeps its own Max_vel and
                 // Min_vel.
-                pen = new Pen(Color.Blue);
+                pen = Pens.Blue;
                 ave = 0;
                 num = 0;
                 max = positionDiagramRAW[0].Max_vel;
