@@ -233,6 +233,7 @@ namespace GNSS_Monitor
 				g.DrawLine( gp, 430 + ( WIDTH * APP_NO ) + x - diff_x, 457 - diff_y, 430 + ( WIDTH * APP_NO ) + x - diff_x, 752 - diff_y );
 				g.DrawLine( gp, 430 - ( WIDTH * APP_NO ) + x - diff_x, 457 - diff_y, 430 - ( WIDTH * APP_NO ) + x - diff_x, 752 - diff_y );
 			}
+			gp.Dispose();
 
 			//--------------------------------------------------------------
 			//	データプロット
@@ -258,6 +259,7 @@ namespace GNSS_Monitor
 					Pen[] psrmc_pen 
 						= new Pen[] { new Pen( Color.Red, 3 ), new Pen( Color.OrangeRed, 2 ), new Pen( Color.White, 2 ), new Pen( Color.Lime ) };
 					this.positionDiagramRAW[0].OnDraw( g, x, diff_x, diff_y, scale, psrmc_pen );
+					foreach( Pen rp in psrmc_pen ) rp.Dispose();
 				}
 			}
 
@@ -267,6 +269,7 @@ namespace GNSS_Monitor
 			Pen[] pen = new Pen[] { new Pen( Color.LightPink, 3 ), new Pen( Color.DeepSkyBlue, 2 ), new Pen( Color.Gold, 2 ), new Pen( Color.Red ) };
 
 			this.positionDiagram[0].OnDraw( g, x, diff_x, diff_y, scale, pen );
+			foreach( Pen np in pen ) np.Dispose();
 			if( this.positionDiagram[0].DrawCenterPos ) {
 				string dataLat, dataLon;
 				Point po;
