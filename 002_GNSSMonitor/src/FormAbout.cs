@@ -364,6 +364,7 @@ namespace GNSS_Monitor
             textBoxComponentInfo.Text += "Technology\t: "   + regkey.GetValue("Identifier") + "\r\n";
             // ~MHz holds the clock as a number in megahertz.
             textBoxComponentInfo.Text += "Clock\t\t: "      + regkey.GetValue("~MHz") + " [MHz]\r\n";
+            regkey.Close();
         }
 
         // Apply memory information
