@@ -344,6 +344,7 @@ namespace GNSS_Monitor
         {
             try
             {
+                success = false;
                 textBox_ASSIST_FILE.Text = filename;
 
                 // DoWork runs here on the caller's thread rather than through the worker, so
