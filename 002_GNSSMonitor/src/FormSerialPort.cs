@@ -205,12 +205,14 @@ namespace GNSS_Monitor
             if (comboBox_ReadTimeout.Text.Equals("Unlimited"))
             {
                 this.Timeout = 86400 * 1000;
+                serialPort.ReadTimeout = this.Timeout;
             }
             else
             {
                 if (int.TryParse(comboBox_ReadTimeout.Text, out this.Timeout))
                 {
                     this.Timeout = this.Timeout * 1000;
+                    serialPort.ReadTimeout = this.Timeout;
                 }
             }
 
