@@ -2740,7 +2740,7 @@ namespace GNSS_Monitor
 					this.PeakSpectrum[j] = list[j].Value[0];
 					this.PeakSpectrumFFT[j] = list[j].Value[1];
 					this.PeakFrequency[j] = list[j].Key;
-					peakHistory[j, 0] = this.PeakSpectrum[0];
+					peakHistory[j, 0] = this.PeakSpectrum[j];
 				}
 				return dictionary;
 			}
