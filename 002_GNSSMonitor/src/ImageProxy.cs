@@ -333,9 +333,8 @@ namespace GNSS_Monitor
         }
 
         /// <summary>
-        /// Results are cached per index, including the unknown fallback. If this runs before the
-        /// worker has loaded the blue badge for that index, the unknown image stays cached for that
-        /// index from then on.
+        /// Results are cached per index. The unknown fallback is cached only once the worker has
+        /// finished, so a request made while loading is tried again on the next call.
         /// </summary>
         public Image getIconImage(int index, Dictionary<int, Image> dic, Color col1, Color col2)
         {
@@ -353,27 +352,30 @@ namespace GNSS_Monitor
 
             if (img == null)
             {
-                dic.Add(index, this.BitmapUnkhown);
+                if (!this.backgroundWorker.IsBusy)
+                    dic.Add(index, this.BitmapUnkhown);
                 return this.BitmapUnkhown;
             }
 
             // The recoloured copy has the same size as the blue badge it is drawn from.
             Bitmap bitmap = new Bitmap(img.Width, img.Height);
-            Graphics g = Graphics.FromImage(bitmap);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                // Only exact matches are swapped: cyan (0,255,255) becomes col1 and teal (0,128,128)
+                // becomes col2. All other pixels of the blue badge are copied unchanged.
+                ColorMap[] colorMap = new ColorMap[] { new ColorMap(), new ColorMap() }; // !!!!!!!! Teal
+                colorMap[0].OldColor = Color.FromArgb(0, 255, 255);
+                colorMap[0].NewColor = col1;
+                colorMap[1].OldColor = Color.FromArgb(0, 128, 128);
+                colorMap[1].NewColor = col2;
 
-            // Only exact matches are swapped: cyan (0,255,255) becomes col1 and teal (0,128,128)
-            // becomes col2. All other pixels of the blue badge are copied unchanged.
-            ColorMap[] colorMap = new ColorMap[] { new ColorMap(), new ColorMap() }; // !!!!!!!! Teal
-            colorMap[0].OldColor = Color.FromArgb(0, 255, 255);
-            colorMap[0].NewColor = col1;
-            colorMap[1].OldColor = Color.FromArgb(0, 128, 128);
-            colorMap[1].NewColor = col2;
+                using (ImageAttributes factoryRemapAttributes = new ImageAttributes())
+                {
+                    factoryRemapAttributes.SetRemapTable(colorMap);
 
-            ImageAttributes factoryRemapAttributes = new ImageAttributes();
-            factoryRemapAttributes.SetRemapTable(colorMap);
-
-            g.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, factoryRemapAttributes);
-            g.Dispose();
+                    g.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, factoryRemapAttributes);
+                }
+            }
 
             dic.Add(index, bitmap);
             return bitmap;
