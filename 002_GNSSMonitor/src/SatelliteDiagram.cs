@@ -506,6 +506,13 @@ namespace GNSS_Monitor
                 LOCATION_LEFT_X4 - RX_00 + x - diff_x, (((int)((464.0) - diff_y))),
                 40 + 15 * 16,
                 40 + 15 * 16);
+
+            pen.Dispose();
+            pen_GPS.Dispose();
+            pen_GLN.Dispose();
+            pen_BEI.Dispose();
+            pen_GAL.Dispose();
+            pen_QZS.Dispose();
         }
 
         // 関数名    ：OnDrawCircleSmall
@@ -530,6 +537,7 @@ namespace GNSS_Monitor
             int offset_y = 530;
             
             //線の場所を決める
+            pen.Dispose();
             pen = pen_GPS;
 
             //継承先で左下の場合は外から左下のX座標オフセットを読み込む(nGPSテーブルなのでXオフセットを渡す)
@@ -603,6 +611,12 @@ namespace GNSS_Monitor
 
             g.DrawLine(pen, LOCATION_LEFT_X1 + offset_setter + x - diff_x, offset_y - diff_y, LOCATION_LEFT_X4 + offset_setter + x - diff_x, offset_y - diff_y);
             g.DrawLine(pen, offset_x + x - diff_x, LOCATION_COMMON_Y1 + offset_setter_y - diff_y, offset_x + x - diff_x, LOCATION_COMMON_Y4 + offset_setter_y - diff_y);
+
+            pen_GPS.Dispose();
+            pen_GLN.Dispose();
+            pen_BEI.Dispose();
+            pen_GAL.Dispose();
+            pen_LineColor.Dispose();
         }
 
         /// <summary>
@@ -728,6 +742,7 @@ namespace GNSS_Monitor
                         }
 
                         g2.DrawImage(b, point);
+                        b.Dispose();
                     }
                 }
                 //マルチパス検出状態の場合は衛星マークの下にバーを表示する
@@ -738,7 +753,10 @@ namespace GNSS_Monitor
                         // 16 px wide, like the status bar, but only 2 px high.
                         Bitmap bitmap1 = new Bitmap(WIDTH + 1, 2);
                         Graphics g1 = Graphics.FromImage(bitmap1);
-                        g1.FillRectangle(new SolidBrush(draw_color), 0, 0, WIDTH + 1, 2);
+                        using (SolidBrush brush1 = new SolidBrush(draw_color))
+                        {
+                            g1.FillRectangle(brush1, 0, 0, WIDTH + 1, 2);
+                        }
                         g1.Dispose();
 
                         System.Drawing.Point point1;
@@ -753,6 +771,7 @@ namespace GNSS_Monitor
                         }
 
                         g.DrawImage(bitmap1, point1);
+                        bitmap1.Dispose();
                     }
                 }
 
@@ -773,30 +792,33 @@ namespace GNSS_Monitor
             Image image;
             Bitmap bitmap = new Bitmap(WIDTH + 1, 4);
             using (Graphics g = Graphics.FromImage(bitmap))
+            using (Pen linePen = new Pen(col))
+            using (SolidBrush fillBrush = new SolidBrush(col))
             {
                 if (status == DLL_LOCK)
                 {
-                    g.DrawRectangle(new Pen(col), 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
+                    g.DrawRectangle(linePen, 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
                 }
                 else if (status == P_ONLY_FIX)
                 {
-                    g.DrawRectangle(new Pen(col), 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
-                    g.FillRectangle(new SolidBrush(col), 0, 0, (WIDTH + 1) / 2, 4); //左上から8ドット分表示(②)
+                    g.DrawRectangle(linePen, 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
+                    g.FillRectangle(fillBrush, 0, 0, (WIDTH + 1) / 2, 4); //左上から8ドット分表示(②)
                 }
                 else if (status == V_ONLY_FIX)
                 {
-                    g.DrawRectangle(new Pen(col), 0, 0, WIDTH, 3);//左上から15ドット分表示(①)
-                    g.FillRectangle(new SolidBrush(col), (WIDTH + 1) / 2, 0, (WIDTH + 1) / 2, 4);//左上から8ドット分表示(③)
+                    g.DrawRectangle(linePen, 0, 0, WIDTH, 3);//左上から15ドット分表示(①)
+                    g.FillRectangle(fillBrush, (WIDTH + 1) / 2, 0, (WIDTH + 1) / 2, 4);//左上から8ドット分表示(③)
                 }
                 else if (status == P_AND_V_FIX)
                 {
-                    g.FillRectangle(new SolidBrush(col), 0, 0, WIDTH + 1, 4); //左上から16ドット分表示(④)
+                    g.FillRectangle(fillBrush, 0, 0, WIDTH + 1, 4); //左上から16ドット分表示(④)
                 }
                 else
                 {
                     Pen pen = new Pen(col);
                     pen.DashStyle = DashStyle.Dash;
                     g.DrawRectangle(pen, 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
+                    pen.Dispose();
                 }
 
                 image = bitmap;
