@@ -103,8 +103,8 @@ namespace GNSS_Monitor
                         else if (line.IndexOf("#") != 0 && line.IndexOf("=") > 0)
                         {
                             //strNameとstrValueに取得データを格納する
-                            string[] element = line.Split(new char[] { '=' });
-                            // Only the text between the first and second "=" becomes the value.
+                            string[] element = line.Split(new char[] { '=' }, 2);
+                            // All text after the first "=" becomes the value.
                             // The key keeps any spaces before "=".
                             elementDict[element[0]] = element[1].Trim();
                         }
