@@ -130,7 +130,7 @@ namespace GNSS_Monitor
 								// numbers are zero-padded to three digits, so 5 gives GPS-005.
 								if (0 != no)
 								{
-									cmd= string.Format("sim param powerlevel set RECPWL-GPS-{1:D3}-L2 {0};", power, no);
+									cmd= string.Format("sim param powerlevel set RECPWL-GPS-{1:D3}-L1 {0};", power, no);
 								}
 								else
 								{
