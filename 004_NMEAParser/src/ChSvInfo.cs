@@ -91,7 +91,14 @@ namespace NMEA_Parser
                 svInfo.satelliteArray[i] = satelliteArray[i].Clone();
             }
 
-            svInfo.DllStsInfoList = DllStsInfoList;
+            svInfo.DllStsInfoList = DllStsInfoList.ConvertAll(d => new SatelliteDllLockInfo
+            {
+                svNo = d.svNo,
+                DllStatus_Front = d.DllStatus_Front,
+                DllStatus_Back = d.DllStatus_Back,
+                satelliteArray_ChNo_Front = d.satelliteArray_ChNo_Front,
+                satelliteArray_ChNo_Back = d.satelliteArray_ChNo_Back
+            });
 
             return svInfo;
         }
