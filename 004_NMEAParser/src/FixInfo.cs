@@ -1605,7 +1605,7 @@ namespace NMEA_Parser
                 else
                 {
                     float i;
-                    if (float.TryParse(item, out i))
+                    if (float.TryParse(item, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out i))
                     {
                         return i;
                     }
@@ -1635,7 +1635,7 @@ namespace NMEA_Parser
                 else
                 {
                     double i;
-                    if (double.TryParse(item, out i))
+                    if (double.TryParse(item, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out i))
                     {
                         return i;
                     }
