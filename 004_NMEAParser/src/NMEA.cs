@@ -190,11 +190,9 @@ namespace NMEA_Parser
 
             // MSL Altitude
             Fix.ConvertAltitude(lines[idx++]);
-            idx++;
 
             // Geoidal Separation
             Fix.ConvertGeoidalSeparation(lines[idx++]);
-            idx++;
 
             // Age of differential data
             idx++; idx++;
