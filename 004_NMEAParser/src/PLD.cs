@@ -37,8 +37,8 @@ namespace NMEA_Parser
             if (lines.Length > 2)
             {
                 StringConverter.ToShortHEX( lines[j++], ref this.numControl );
-                StringConverter.ToByteHEX(  lines[j++], ref this.numSequence );
-                StringConverter.ToIntHEX(   lines[j++], ref this.numSize );
+                if (j < lines.Length) StringConverter.ToByteHEX(  lines[j++], ref this.numSequence );
+                if (j < lines.Length) StringConverter.ToIntHEX(   lines[j++], ref this.numSize );
             }
         }
     }
