@@ -169,7 +169,7 @@ namespace NMEA_Parser
         {
             if (line != "")
             {
-                if (!float.TryParse(line, out data))
+                if (!float.TryParse(line, NumberStyles.Float, CultureInfo.InvariantCulture, out data))
                 {
                     throw new FormatException(line);
                 }
