@@ -240,7 +240,6 @@ namespace NMEA_Parser
 
             long y_tmp = (long)Year;
             long r_tmp = 0;
-            int max_min = 0;
 
             if (y_tmp != 0) y_tmp -= UTC_START;
             if (Month != 0)
@@ -249,15 +248,13 @@ namespace NMEA_Parser
                 if (Year % 4 == 0)
                 {
                     r_tmp = (long)min_days[Month - 1] * 24;
-                    max_min = 366;
                 }
                 else
                 {
                     r_tmp = (long)max_days[Month - 1] * 24;
-                    max_min = 365;
                 }
             }
-            return (((((((y_tmp * (long)max_min * 24) + (long)r_tmp) + (Day * 24)) + Hour) * 3600) + Minute * 60) + Second) * 100 + Fraction;
+            return ((((y_tmp * 365 + (y_tmp + 3) / 4 + (Day > 0 ? Day - 1 : 0)) * 24 + r_tmp + Hour) * 3600) + Minute * 60 + Second) * 100 + Fraction;
 
         }
 
