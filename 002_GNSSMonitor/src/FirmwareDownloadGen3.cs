@@ -255,12 +255,6 @@ namespace GNSS_Monitor {
 
         private void backgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
             try {
-                // Erasing happens before the files are read. Its reply is not checked, and the run
-                // goes on after a 1 s pause.
-                if (this.checkBox_ERASE_FIRMWARE.Checked) {
-                    sendFer();
-                    System.Threading.Thread.Sleep(1000);
-                }
                 // load file
                 // fileIndex == 1
                 byte[] bFileImg1 = null;
@@ -307,6 +301,13 @@ namespace GNSS_Monitor {
                     }
                 }
                 updateLog($"### load FIRMWARE4 completed [{textBox_FIRMWARE4.Text}]");
+
+                // Erasing happens after the files are read, so a missing file leaves the flash
+                // untouched. Its reply is not checked, and the run goes on after a 1 s pause.
+                if (this.checkBox_ERASE_FIRMWARE.Checked) {
+                    sendFer();
+                    System.Threading.Thread.Sleep(1000);
+                }
 
                 // These counts must be computed with the same TRANSFER_PACKET_SIZE that fwDTCheck
                 // uses to split the images, or the progress bar will not reach its maximum.
@@ -413,6 +414,9 @@ namespace GNSS_Monitor {
         /// not called again. Only a successful run closes the dialog.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
+            if (this.IsDisposed || !this.IsHandleCreated) {
+                return;
+            }
             this.BeginInvoke(new Action(() => {
                 if (PopupEnable) {
                     if (e.Cancelled) {
