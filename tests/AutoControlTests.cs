@@ -210,17 +210,23 @@ namespace Tests
                     var cover = wb.Worksheets.Add("COVER_SHEET");
                     cover.Cell(1, 1).Value = "[TestSheet]"; cover.Cell(1, 2).Value = "[Enable]";
                     cover.Cell(2, 1).Value = "TEST_A"; cover.Cell(2, 2).Value = "1";
-                    cover.Cell(3, 1).Value = "[END]";
-                    var test = wb.Worksheets.Add("TEST_A");
-                    test.Cell(1, 1).Value = "[Script]"; test.Cell(1, 2).Value = "X[IN]"; test.Cell(1, 3).Value = "Y[OUT]";
-                    test.Cell(2, 1).Value = "autocontrol-double"; test.Cell(2, 2).Value = "21";
-                    test.Cell(3, 1).Value = "[END]";
+                    cover.Cell(3, 1).Value = "TEST_B"; cover.Cell(3, 2).Value = "1";
+                    cover.Cell(4, 1).Value = "[END]";
+                    // TEST_A has an [Enable] column and TEST_B none: TEST_B's row runs
+                    foreach (var (name, x, enable) in new[] { ("TEST_A", "21", "1"), ("TEST_B", "5", null) })
+                    {
+                        var test = wb.Worksheets.Add(name);
+                        test.Cell(1, 1).Value = "[Script]"; test.Cell(1, 2).Value = "X[IN]"; test.Cell(1, 3).Value = "Y[OUT]";
+                        test.Cell(2, 1).Value = "autocontrol-double"; test.Cell(2, 2).Value = x;
+                        if (enable != null) { test.Cell(1, 4).Value = "[Enable]"; test.Cell(2, 4).Value = enable; }
+                        test.Cell(3, 1).Value = "[END]";
+                    }
                     wb.SaveAs(book);
                 }
                 string log = play(book);
                 Assert.Contains("Y[out]=42", log);
                 using (var wb = new ClosedXML.Excel.XLWorkbook(book))
-                    Assert.Equal("42", wb.Worksheet("TEST_A").Cell(2, 3).GetString());
+                    Assert.Equal(("42", "10"), (wb.Worksheet("TEST_A").Cell(2, 3).GetString(), wb.Worksheet("TEST_B").Cell(2, 3).GetString()));
             });
         }
     }

@@ -182,6 +182,22 @@ namespace Tests
         }
 
         [Fact]
+        public void FirmwareDownload_AMissingFile_FailsTheRunBeforeTheFlashIsErased()
+        {
+            using (var rx = new ReceiverRunner())
+            using (var run = new ProgramRunner())
+            using (new Connected(run, "toolStripMenuItem_GEN2"))
+            {
+                string missing = Path.Combine(rx.Folder, "missing");
+                Assert.Equal(new[] { "Firmware download is failed" }, Menu(run, "toolStripMenuItem_FIRMWARE_UPDATE", Gen2(new[] { Make(rx, "gen2.0", 100), Make(rx, "gen2.1", 100), missing }, true), out _, close: true));
+                run.Ui(() => run.Form.toolStripMenuItem_TARGET_Click(run.Get<ToolStripMenuItem>("toolStripMenuItem_GEN3_ES"), EventArgs.Empty));
+                var files = new[] { 100, 100, 100 }.Select((n, i) => Make(rx, "fw.ebin" + (i + 1), n)).Append(missing).ToArray();
+                Assert.Equal(new[] { "Firmware download is failed" }, Menu(run, "toolStripMenuItem_FIRMWARE_UPDATE", Gen3(files), out _, close: true));
+                Assert.DoesNotContain("<< @fer", rx.Log);
+            }
+        }
+
+        [Fact]
         public void ForceBoot_ThenFlashLessBoot_LoadsTheFirmwareAtTheLoadersBaudRate()
         {
             using (var rx = new ReceiverRunner("--loader-baud 230400,2"))

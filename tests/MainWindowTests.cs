@@ -20,8 +20,14 @@ namespace Tests
                 run.Ui(() => run.Form.toolStripMenuItem_TARGET_Click(run.Get<ToolStripMenuItem>("toolStripMenuItem_GEN3_TS"), null));
             }
             Assert.Contains("TARGET=2", File.ReadAllText(ini));
+            // a value that holds "=" is written back whole when the settings are next saved
+            File.AppendAllText(ini, "[Test]\r\nKey=a=b\r\n");
             using (var run = new ProgramRunner())
+            {
                 Assert.Equal(Form1.TARGET.GEN3_TS, run.Form.TargetBD);
+                run.Ui(() => run.Form.toolStripMenuItem_TARGET_Click(run.Get<ToolStripMenuItem>("toolStripMenuItem_GEN2"), null));
+            }
+            Assert.Contains("Key=a=b", File.ReadAllText(ini));
         }
     }
 }

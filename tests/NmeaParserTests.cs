@@ -94,13 +94,28 @@ namespace Tests
         }
 
         [Fact]
-        public void TimeDiscontinuity_IsRecordedForAGapOnly_AlsoAcrossAMonthEnd()
+        public void TimeDiscontinuity_IsRecordedForAGapOnly_AlsoAcrossAMonthOrYearEnd()
         {
             var p = new Parser();
             foreach (var (t, d) in new[] { ("235959.00", "310124"), ("000000.00", "010224"), ("000003.00", "010224"), ("000004.00", "010224") })
                 Feed(p, Gga(t), Rmc(t, d));
             // 31 Jan 23:59:59 -> 1 Feb 00:00:00 is 1 s: fine; 00:00:00 -> 00:00:03 is a gap of 300 hundredths.
             Assert.Equal(new object[] { 300L }, p.Err.TimeDiscontinue.ToArray());
+
+            // into and out of the leap year 2024, 1 s each; between them the year, 366 days less 1 s
+            var q = new Parser();
+            foreach (var (t, d) in new[] { ("235959.00", "311223"), ("000000.00", "010124"), ("235959.00", "311224"), ("000000.00", "010125"), ("000001.00", "010125") })
+                Feed(q, Gga(t), Rmc(t, d));
+            Assert.Equal(new object[] { (366 * 86400L - 1) * 100 }, q.Err.TimeDiscontinue.ToArray());
+        }
+
+        [Fact]
+        public void Gns_GivesTheAltitudeGeoidalSeparationAndNavigationalStatus()
+        {
+            var p = new Parser();
+            Feed(p, "GNGNS,235959.00,3540.1234,N,13945.6789,W,AA,08,1.0,545.4,46.9,,,S");
+            p.Flush();
+            Assert.Equal((545.4, 46.9, "S"), (p.Fix.GetAltitude(), p.Fix.GetGeoidalSeparation(), p.Fix.NaviStatusIndicator));
         }
     }
 }
