@@ -91,7 +91,7 @@ namespace GNSS_Monitor
         }
 
         //------------------------------
-        // Members read by Form1 (Form1.3.cs) when it writes the KML files
+        // Members read by Form1 (Form1.PositionDisplay.cs) when it writes the KML files
         //------------------------------
 
         /// <summary>

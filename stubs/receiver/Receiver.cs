@@ -1,6 +1,6 @@
 // Stand-in for the GNSS receiver on GNSS Monitor's serial port: an NMEA receiver that writes one
 // epoch a second and answers "@" commands with "[NAME] Done" / "[NAME] Err", as the program expects
-// (Form1.7.cs execCommand, FirmwareDownload.cs sendVer). It runs on the device end of a socat pty
+// (Form1.Setup.cs execCommand, FirmwareDownload.cs sendVer). It runs on the device end of a socat pty
 // pair whose other end is the program's port (start.sh sets both up).
 //
 // usage: mono Receiver.exe <device> [options]
