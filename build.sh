@@ -28,7 +28,7 @@ rm -rf tests/bin/port
 rm -f tests/bin/results.xml
 status=0
 # the modem-line shim lets Mono open the receiver stand-in's pseudo-terminal as a serial port
-LD_PRELOAD="$PWD/002_GNSSMonitor/bin/Debug/net48/libmodemlines.so" MONO_IOMAP=all timeout -k 10 1200 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml "$@" || status=$?
+LD_PRELOAD="$PWD/GNSS_Monitor/bin/Debug/net48/libmodemlines.so" MONO_IOMAP=all timeout -k 10 1200 mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml "$@" || status=$?
 passed=$(grep -o 'passed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' tests/bin/results.xml | head -1 | tr -dc 0-9)
 echo "${passed:-0} passed, ${failed:-0} failed"

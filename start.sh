@@ -4,7 +4,7 @@
 # ($GNSS_WORK, default ./run). Settings land under the user's local application data.
 set -eu
 root=$(cd "$(dirname "$0")" && pwd)
-exe="$root/002_GNSSMonitor/bin/Debug/net48/GNSS_Monitor.exe"
+exe="$root/GNSS_Monitor/bin/Debug/net48/GNSS_Monitor.exe"
 if [ ! -f "$exe" ] || [ -n "$(find "$root" -path "$root/run" -prune -o \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.config' \) -newer "$exe" -print -quit)" ]; then
   dotnet build "$root/GNSSMonitor.sln" -nologo -v q -clp:ErrorsOnly
 fi

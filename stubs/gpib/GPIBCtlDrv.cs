@@ -1,4 +1,4 @@
-// Stand-in for the GPIB control driver GPIBCtlDrvAXLib.GPIBCtlDrv (001_GPIBCtlDrvAXLib: the interop of
+// Stand-in for the GPIB control driver GPIBCtlDrvAXLib.GPIBCtlDrv (GPIBCtlDrvAXLib: the interop of
 // a COM server; no COM here, so "new GPIBCtlDrv()" cannot create it). The same types as the interop
 // (the program's "new GPIBCtlDrv()" is compiled to "new GPIBCtlDrvClass()", its calls go through
 // IGPIBCtlDrv), managed, with only the members the program calls (SimulatorMEGURO.cs): Initialize,

@@ -1,5 +1,5 @@
 // Receiver stand-in: the sensors and the ammeter behind the program's Option > Sensor and Current
-// (GalneTix frames; 003_GalneTix/src/Sensor.cs reads them).
+// (GalneTix frames; GalneTix/src/Sensor.cs reads them).
 //   @ssop 2 | 0            sensor output on / off
 //   @scg <sensor> <rate>   sensor 0 accelerometer, 1 gyroscope, 2 magnetic field, 3 pressure;
 //                          rate code 0 stop, 1-8 = 1, 2, 4 ... 128 Hz
