@@ -335,16 +335,16 @@ namespace GNSS_Monitor
         /// <summary>
         /// Case-insensitive match of keyName anywhere in a cell's text within the range.
         /// </summary>
-        private bool findKey(Microsoft.Office.Interop.Excel.Range Fruits, string keyName)
+        private bool findKey(Microsoft.Office.Interop.Excel.Range searchRange, string keyName)
         {
-            Microsoft.Office.Interop.Excel.Range Found_Fruit =
-                    Fruits.Find(What: keyName,
+            Microsoft.Office.Interop.Excel.Range foundCell =
+                    searchRange.Find(What: keyName,
                     LookIn: Microsoft.Office.Interop.Excel.XlFindLookIn.xlValues,
                     LookAt: Microsoft.Office.Interop.Excel.XlLookAt.xlPart,
                     SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns,
                     SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlNext,
                     MatchCase: false, MatchByte: Type.Missing, SearchFormat: Type.Missing);
-            if (Found_Fruit != null)
+            if (foundCell != null)
             {
                 return true;
             }

@@ -146,7 +146,7 @@ namespace GNSS_Monitor
         private bool crReplyCheck()
         {
             int i = 0;
-            bool timeoutFlag = false;
+            bool promptSeen = false;
             int sendRetryMax = 20;
             int BOOTCR_TIMEOUT = 100;
             byte[] bt = Encoding.ASCII.GetBytes("\r");
@@ -158,16 +158,16 @@ namespace GNSS_Monitor
                 ioProxy.SendData(null, null, bt, BOOTCR_TIMEOUT);
                 try
                 {
-                    timeoutFlag = ioProxy.SendData(rxptn, null, bt, BOOTCR_TIMEOUT);
+                    promptSeen = ioProxy.SendData(rxptn, null, bt, BOOTCR_TIMEOUT);
                 }
                 catch
                 {
-                    timeoutFlag = false;
+                    promptSeen = false;
                 }
-                if (timeoutFlag)
+                if (promptSeen)
                     break;
             }
-            return timeoutFlag;
+            return promptSeen;
         }
 
         /// <summary>

@@ -115,10 +115,10 @@ namespace GNSS_Monitor
                 for (int i=0; i<sensorArray.Length; i++)
                 {
                     SensorData sensorData = sensorArray[i];
-                    UInt32 leastTimeStamp = 0;
+                    UInt32 latestTimeStamp = 0;
                     Packet packet;
                     double timeStamp = 0;
-                    while ((packet = sensorData.GetData(ref leastTimeStamp)) != null)
+                    while ((packet = sensorData.GetData(ref latestTimeStamp)) != null)
                     {
                         // Base series index for this sensor: 0, 3, 6 for the three-axis sensors
                         // and 9 for pressure.
@@ -130,7 +130,7 @@ namespace GNSS_Monitor
                         {                            
                             float[] data = (packet as AcceleroMeter).Axis;
                             // The stamp is divided by 1000, so 12500 plots at X = 12.5.
-                            timeStamp = (double)leastTimeStamp / 1000;
+                            timeStamp = (double)latestTimeStamp / 1000;
                             foreach (float d in data)
                             {
                                 Series series = this.chart_SENSOR.Series[j++];
@@ -148,7 +148,7 @@ namespace GNSS_Monitor
                         {
                             Pressure pressure = packet as Pressure;                            
                             Series series = this.chart_SENSOR.Series[j++];
-                            timeStamp = (double)leastTimeStamp / 1000;                            
+                            timeStamp = (double)latestTimeStamp / 1000;                            
                             if (series.Points.Count >= SensorData.MAX_SAMPLES)
                                 series.Points.RemoveAt(0);
                             DataPoint dp = new DataPoint();
@@ -161,9 +161,9 @@ namespace GNSS_Monitor
                         }
                     }
 
-                    // leastTimeStamp stays 0 when nothing was read, and the axis is then left
+                    // latestTimeStamp stays 0 when nothing was read, and the axis is then left
                     // where it was. Otherwise the window is the last 10 units, e.g. 2.5 to 12.5.
-                    if (leastTimeStamp != 0)
+                    if (latestTimeStamp != 0)
                     {
                         this.chart_SENSOR.ChartAreas[i].AxisX.Minimum = timeStamp - 10;
                         this.chart_SENSOR.ChartAreas[i].AxisX.Maximum = timeStamp;

@@ -56,18 +56,18 @@ namespace GNSS_Monitor
             }
         }
 
-        public bool SendData(String[] cmdArray, string sendCmd, byte[] dataImage, long timeoutValue)
+        public bool SendData(String[] expectedReplies, string sendCmd, byte[] dataImage, long timeoutValue)
         {
-            return SendData(cmdArray, sendCmd, dataImage, timeoutValue, null);
+            return SendData(expectedReplies, sendCmd, dataImage, timeoutValue, null);
         }
         /// <summary>
-        /// cmdArray needs at least four entries: success, resend, error and special text, and any
-        /// of them may be null. A null cmdArray returns true right after sending. The checks run in
+        /// expectedReplies needs at least four entries: success, resend, error and special text, and any
+        /// of them may be null. A null expectedReplies returns true right after sending. The checks run in
         /// that order, so a line matching several texts takes the first branch. A positive timeout
         /// throws after that many milliseconds, zero waits with no limit, and a negative value
         /// polls once and returns false.
         /// </summary>
-        public bool SendData(String[] cmdArray, string sendCmd, byte[] dataImage, long timeoutValue, Action<String>recvData)
+        public bool SendData(String[] expectedReplies, string sendCmd, byte[] dataImage, long timeoutValue, Action<String>recvData)
         {
 
             if ( sendCmd != null)
@@ -83,14 +83,14 @@ namespace GNSS_Monitor
                 this.sendBinCallBack(dataImage);
                 dataImage = null;
             }
-            if (cmdArray == null)
+            if (expectedReplies == null)
             {
                 return true;
             }
-            String successStr = cmdArray[0];
-            String resendStr = cmdArray[1];
-            String errorStr = cmdArray[2];
-            String specialStr = cmdArray[3];
+            String successStr = expectedReplies[0];
+            String resendStr = expectedReplies[1];
+            String errorStr = expectedReplies[2];
+            String specialStr = expectedReplies[3];
 
             Stopwatch time = new Stopwatch();
             time.Start();

@@ -146,10 +146,10 @@ namespace GNSS_Monitor
         }
 
         /// <summary>
-        /// Returns the stored string unconverted, or initValueName when the section or key is
+        /// Returns the stored string unconverted, or defaultValue when the section or key is
         /// absent.
         /// </summary>
-        public string GetValue(string sectionName, string keyName, string initValueName)
+        public string GetValue(string sectionName, string keyName, string defaultValue)
         {
             try
             {
@@ -159,7 +159,7 @@ namespace GNSS_Monitor
                 }
                 else
                 {
-                    return initValueName;
+                    return defaultValue;
                 }
             }
             catch (Exception err)
@@ -172,7 +172,7 @@ namespace GNSS_Monitor
         /// IsDirty is set only when a key is added or its value changes. Always returns true unless
         /// an exception is raised.
         /// </summary>
-        public bool SetValue(string sectionName, string keyName, string valueName)
+        public bool SetValue(string sectionName, string keyName, string value)
         {
             try
             {
@@ -180,20 +180,20 @@ namespace GNSS_Monitor
                 {
                     if (this.sectionDict[sectionName].ContainsKey(keyName))
                     {
-                        if (this.sectionDict[sectionName][keyName] != valueName)
+                        if (this.sectionDict[sectionName][keyName] != value)
                         {
-                            this.sectionDict[sectionName][keyName] = valueName;
+                            this.sectionDict[sectionName][keyName] = value;
                             this.IsDirty = true;
                         }
                         return true;
                     }
-                    this.sectionDict[sectionName].Add(keyName, valueName);
+                    this.sectionDict[sectionName].Add(keyName, value);
                     this.IsDirty = true;
                 }
                 else
                 {
                     Dictionary<string, string> elementDict = new Dictionary<string, string>();
-                    elementDict.Add(keyName, valueName);
+                    elementDict.Add(keyName, value);
                     this.sectionDict.Add(sectionName, elementDict);
                     this.IsDirty = true;
                 }
@@ -206,16 +206,16 @@ namespace GNSS_Monitor
         }
 
         /// <summary>
-        /// A missing, empty or unparsable value returns iniVal. bool.TryParse accepts true and
+        /// A missing, empty or unparsable value returns defaultValue. bool.TryParse accepts true and
         /// false in any case, but not 1 or 0.
         /// </summary>
-        public bool GetBool(string sectionName, string keyName, bool iniVal)
+        public bool GetBool(string sectionName, string keyName, bool defaultValue)
         {
             //iniFileを読み込んだ値がnullなら元の値を返す
             string strIniFileVal = this.GetValue(sectionName, keyName, string.Empty);
             if (strIniFileVal == string.Empty)
             {
-                return iniVal;
+                return defaultValue;
             }
             bool iniFileVal;
             //読みだした値がboolに変換できない場合は元の値を返す
@@ -225,7 +225,7 @@ namespace GNSS_Monitor
             }
             else
             {
-                return iniVal;
+                return defaultValue;
             }
         }
 

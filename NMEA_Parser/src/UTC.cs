@@ -233,13 +233,13 @@ namespace NMEA_Parser
 
         public Int64 GetUTC()
         {
-            // Days before each month: max_days for a common year, min_days for a leap year. From
-            // March onward the leap table is one higher, so index 2 is 59 against 60.
-            short[] max_days = new short[] { 0, 31, 59, 90, 120, 151, 181, 212, 243, 273, 304, 334, 365 };
-            short[] min_days = new short[] { 0, 31, 60, 91, 121, 152, 182, 213, 244, 274, 305, 335, 366 };
+            // Days before each month in a common year and in a leap year. From March onward the
+            // leap table is one higher, so index 2 is 59 against 60.
+            short[] days_before_month = new short[] { 0, 31, 59, 90, 120, 151, 181, 212, 243, 273, 304, 334, 365 };
+            short[] days_before_month_leap = new short[] { 0, 31, 60, 91, 121, 152, 182, 213, 244, 274, 305, 335, 366 };
 
             long y_tmp = (long)Year;
-            long r_tmp = 0;
+            long hours_before_month = 0;
 
             if (y_tmp != 0) y_tmp -= UTC_START;
             if (Month != 0)
@@ -247,14 +247,14 @@ namespace NMEA_Parser
                 // Every year divisible by 4 is treated as a leap year.
                 if (Year % 4 == 0)
                 {
-                    r_tmp = (long)min_days[Month - 1] * 24;
+                    hours_before_month = (long)days_before_month_leap[Month - 1] * 24;
                 }
                 else
                 {
-                    r_tmp = (long)max_days[Month - 1] * 24;
+                    hours_before_month = (long)days_before_month[Month - 1] * 24;
                 }
             }
-            return ((((y_tmp * 365 + (y_tmp + 3) / 4 + (Day > 0 ? Day - 1 : 0)) * 24 + r_tmp + Hour) * 3600) + Minute * 60 + Second) * 100 + Fraction;
+            return ((((y_tmp * 365 + (y_tmp + 3) / 4 + (Day > 0 ? Day - 1 : 0)) * 24 + hours_before_month + Hour) * 3600) + Minute * 60 + Second) * 100 + Fraction;
 
         }
 

@@ -39,21 +39,19 @@ namespace GNSS_Monitor.Classes
 
         public int Compare(int index1, int index2)
         {
-            // These flags are true when the row holds a satellite, that is, when IsNull returned
-            // false.
-            bool isNull1 = !this.sateListValue.IsNull(index1);
-            bool isNull2 = !this.sateListValue.IsNull(index2);
+            bool hasSatellite1 = !this.sateListValue.IsNull(index1);
+            bool hasSatellite2 = !this.sateListValue.IsNull(index2);
             // Two empty rows compare by index before the Descending flip, so empty rows keep
             // ascending order in either direction.
-            if (!isNull1 && !isNull2)
+            if (!hasSatellite1 && !hasSatellite2)
             {
                 return index1 - index2;
             }
-            else if (isNull1 && !isNull2)
+            else if (hasSatellite1 && !hasSatellite2)
             {
                 return -1;
             }
-            else if (!isNull1 && isNull2)
+            else if (!hasSatellite1 && hasSatellite2)
             {
                 return 1;
             }
