@@ -396,22 +396,22 @@ namespace GNSS_Monitor
             {
                 if (center180 == false)
                 {
-                    y = 604 - dop.Azm / 2;
+                    y = 604 - dop.Azm / DEGREE_PER_PIXEL;
                 }
                 else
                 {
-                    y = 604 + (180 - dop.Azm) / 2;
+                    y = 604 + (180 - dop.Azm) / DEGREE_PER_PIXEL;
                 }
             }
             else
             {
                 if (center180 == false)
                 {
-                    y = 604 - (dop.Azm - 360) / 2;
+                    y = 604 - (dop.Azm - 360) / DEGREE_PER_PIXEL;
                 }
                 else
                 {
-                    y = 604 - (180 + (dop.Azm - 360)) / 2;
+                    y = 604 - (180 + (dop.Azm - 360)) / DEGREE_PER_PIXEL;
                 }
             }
         }

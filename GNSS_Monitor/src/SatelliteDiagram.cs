@@ -544,7 +544,7 @@ namespace GNSS_Monitor
             if(i == 1)
             {
                 //左下の45度ズラす
-                offset_setter = (int)(169);
+                offset_setter = 169;
                 // i = 1 moves the chart 169 px right, i = 2 moves it 147 px down and i = 3 does
                 // both. Any other value, including 0, keeps the base position. i also picks the
                 // crosshair colour.
@@ -555,16 +555,16 @@ namespace GNSS_Monitor
             else if(i == 2)
             {
                 //右下でY軸だけ45度ズラす
-                offset_setter_y = (int)(147);
+                offset_setter_y = 147;
                 offset_y = offset_y + offset_setter_y;
                 pen = pen_BEI;
             }
             else if(i == 3)
             {
                 //左下の45度＆右下でY軸だけ45度ズラす
-                offset_setter = (int)(169);
+                offset_setter = 169;
                 //右下でY軸だけ45度ズラす
-                offset_setter_y = (int)(147);
+                offset_setter_y = 147;
                 offset_x = offset_x + offset_setter;
                 offset_y = offset_y + offset_setter_y;
                 pen = pen_GAL;
@@ -572,41 +572,41 @@ namespace GNSS_Monitor
 
             //今は右下の原点をXY座標に100%を移動
             g.DrawEllipse(pen_LineColor,
-               offset_x - 8 + x - diff_x, (int)((offset_y - 8) - diff_y),
+               offset_x - RX_80_SMALL + x - diff_x, (int)((offset_y - RY_80_SMALL) - diff_y),
                RX_80_SMALL * 2, RX_80_SMALL * 2);
 
             // Rings are always DimGray; only the crosshair takes the per-chart colour. Each ring's
             // top-left is the centre minus its radius, so all nine rings share one centre.
             g.DrawEllipse(pen_LineColor,
-                offset_x - 16 + x - diff_x, (int)((offset_y - RY_70_SMALL) - diff_y),
+                offset_x - RX_70_SMALL + x - diff_x, (int)((offset_y - RY_70_SMALL) - diff_y),
                 RX_70_SMALL * 2, RX_70_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-               offset_x - 24 + x - diff_x, (int)((offset_y - RY_60_SMALL) - diff_y),
+               offset_x - RX_60_SMALL + x - diff_x, (int)((offset_y - RY_60_SMALL) - diff_y),
                RX_60_SMALL * 2, RX_60_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-                offset_x - 32 + x - diff_x, (int)((offset_y - RY_50_SMALL) - diff_y),
+                offset_x - RX_50_SMALL + x - diff_x, (int)((offset_y - RY_50_SMALL) - diff_y),
                 RX_50_SMALL * 2, RX_50_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-              offset_x - 40 + x - diff_x, (int)((offset_y - RY_40_SMALL) - diff_y),
+              offset_x - RX_40_SMALL + x - diff_x, (int)((offset_y - RY_40_SMALL) - diff_y),
               RX_40_SMALL * 2, RX_40_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-              offset_x - 48 + x - diff_x, (int)((offset_y - RY_30_SMALL) - diff_y),
+              offset_x - RX_30_SMALL + x - diff_x, (int)((offset_y - RY_30_SMALL) - diff_y),
               RX_30_SMALL * 2, RX_30_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-              offset_x - 56 + x - diff_x, (int)((offset_y - RY_20_SMALL) - diff_y),
+              offset_x - RX_20_SMALL + x - diff_x, (int)((offset_y - RY_20_SMALL) - diff_y),
               RX_20_SMALL * 2, RX_20_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-                offset_x - 64 + x - diff_x, (int)((offset_y - RY_10_SMALL) - diff_y),
+                offset_x - RX_10_SMALL + x - diff_x, (int)((offset_y - RY_10_SMALL) - diff_y),
                 RX_10_SMALL * 2, RX_10_SMALL * 2);
 
             g.DrawEllipse(pen_LineColor,
-                offset_x - 72 + x - diff_x, (int)((offset_y - RY_00_SMALL) - diff_y),
+                offset_x - RX_00_SMALL + x - diff_x, (int)((offset_y - RY_00_SMALL) - diff_y),
                 RX_00_SMALL * 2, RX_00_SMALL * 2);
 
             g.DrawLine(pen, LOCATION_LEFT_X1 + offset_setter + x - diff_x, offset_y - diff_y, LOCATION_LEFT_X4 + offset_setter + x - diff_x, offset_y - diff_y);
@@ -708,14 +708,12 @@ namespace GNSS_Monitor
                 }
                 
                 System.Drawing.Point a;
-                System.Drawing.Graphics g3 = g;
-                Image a2 = imageBmp;
 
                 //今の左下は左上の原点(0,0)を(261,466+10)に移動
                 a = new System.Drawing.Point(LOCATION_LEFT_X4 + SvPosX[i] - 8 + x - diff_x, LOCATION_COMMON_Y4 - SvPosY[i] - 8 - diff_y);
                 // The icon is 16 x 16, so subtracting 8 centres it on the plotted point. Its
                 // top-left corner a is also the origin of the tooltip hit box.
-                g3.DrawImage(a2, a);
+                g.DrawImage(imageBmp, a);
 
                 // When Form1.IsCUSTMER is false, every satellite with a channel gets the
                 // four-state status bar. When true, only satellites used for position get a plain
@@ -725,7 +723,6 @@ namespace GNSS_Monitor
                     if (VisibleBar && SvStat[i] != NO_CH)
                     {
                         System.Drawing.Point point;
-                        System.Drawing.Graphics g2 = g;
                         System.Drawing.Image b = getBarImage(SvStat[i], draw_color);
 
                         //y軸が135,1.4-125まで描けるが-136,9-150の場合はバーの位置をずらす
@@ -741,7 +738,7 @@ namespace GNSS_Monitor
                             point = new Point(a.X, a.Y - 4);
                         }
 
-                        g2.DrawImage(b, point);
+                        g.DrawImage(b, point);
                         b.Dispose();
                     }
                 }
@@ -789,7 +786,6 @@ namespace GNSS_Monitor
         /// </summary>
         private Image getBarImage(byte status, System.Drawing.Color col)
         {
-            Image image;
             Bitmap bitmap = new Bitmap(WIDTH + 1, 4);
             using (Graphics g = Graphics.FromImage(bitmap))
             using (Pen linePen = new Pen(col))
@@ -820,11 +816,9 @@ namespace GNSS_Monitor
                     g.DrawRectangle(pen, 0, 0, WIDTH, 3); //左上から15ドット分表示(①)
                     pen.Dispose();
                 }
-
-                image = bitmap;
             }
 
-            return image;
+            return bitmap;
         }
 
         /// <summary>
