@@ -226,7 +226,7 @@ namespace GNSS_Monitor
             }
             alt = alt_ave / 2;
             // 縦軸のインターバルを決める（中央点などは、データ値の変動により、変わる可能性がある）
-            Form1_Paint_SomeDiagrams_ControlY(alt, ref max, ref min, 9000, MIN_ALT, 50, 1, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(alt, ref max, ref min, MAX_ALT, MIN_ALT, 50, 1, x, diff_x, diff_y);
             // Writes max and min back so the axis range carries over into the next paint.
             positionDiagram[0].Max_alt = max;
             positionDiagram[0].Min_alt = min;
@@ -235,8 +235,8 @@ namespace GNSS_Monitor
             // draws nothing.
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Altitude, 9000, MIN_ALT, positionDiagram[0].Min_alt, 50, 1, out top_y);
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Altitude, 9000, MIN_ALT, positionDiagram[0].Min_alt, 50, 1, out bottom_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Altitude, MAX_ALT, MIN_ALT, positionDiagram[0].Min_alt, 50, 1, out top_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Altitude, MAX_ALT, MIN_ALT, positionDiagram[0].Min_alt, 50, 1, out bottom_y);
                 g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
             }
 
@@ -258,13 +258,13 @@ namespace GNSS_Monitor
                 }
                 alt = alt_ave / 2;
                 // 縦軸のインターバルを決める（中央点などは、データ値の変動により、変わる可能性がある）
-                Form1_Paint_SomeDiagrams_ControlY(alt, ref max, ref min, 9000, MIN_ALT, 50, 1, x, diff_x, diff_y);
+                Form1_Paint_SomeDiagrams_ControlY(alt, ref max, ref min, MAX_ALT, MIN_ALT, 50, 1, x, diff_x, diff_y);
                 positionDiagramRAW[0].Max_alt = max;
                 positionDiagramRAW[0].Min_alt = min;
                 for (i = 83 - positionDiagramRAW[0].Counter + 1; i < 83; i++)
                 {
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i).Altitude, 9000, MIN_ALT, positionDiagramRAW[0].Min_alt, 50, 1, out top_y);
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i - 1).Altitude, 9000, MIN_ALT, positionDiagramRAW[0].Min_alt, 50, 1, out bottom_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i).Altitude, MAX_ALT, MIN_ALT, positionDiagramRAW[0].Min_alt, 50, 1, out top_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i - 1).Altitude, MAX_ALT, MIN_ALT, positionDiagramRAW[0].Min_alt, 50, 1, out bottom_y);
                     g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
                 }
             }
@@ -389,7 +389,7 @@ namespace GNSS_Monitor
                 num += positionDiagram[0].GetDopPlot(i).Dop_pos[0]; // [0]はpdop
                 ave = num / 2;
             }
-            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 900, 0, 50, 10, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_DOP, MIN_DOP, 50, 10, x, diff_x, diff_y);
             positionDiagram[0].Max_dop = max;
             positionDiagram[0].Min_dop = min;
             // グラフ
@@ -401,8 +401,8 @@ namespace GNSS_Monitor
                 // v, h, p の順に描く
                 for (int j = 2; j >= 0; j--)
                 {
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Dop_pos[j], 900, 0, positionDiagram[0].Min_dop, 50, 1, out top_y);
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Dop_pos[j], 900, 0, positionDiagram[0].Min_dop, 50, 1, out bottom_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Dop_pos[j], MAX_DOP, MIN_DOP, positionDiagram[0].Min_dop, 50, 1, out top_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Dop_pos[j], MAX_DOP, MIN_DOP, positionDiagram[0].Min_dop, 50, 1, out bottom_y);
                     // Index 0 is PDOP in lime, 1 is yellow and 2 is violet. Drawing from 2 down to
                     // 0 leaves PDOP on top where lines cross.
                     pen = pen_v;
@@ -436,7 +436,7 @@ namespace GNSS_Monitor
                 num += positionDiagram[0].GetDopPlot(i).Dop_vel[0];
                 ave = num / 2;
             }
-            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 900, 0, 50, 10, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_DOP, MIN_DOP, 50, 10, x, diff_x, diff_y);
             positionDiagram[0].Max_dop = max;
             positionDiagram[0].Min_dop = min;
             // グラフ
@@ -447,8 +447,8 @@ namespace GNSS_Monitor
             {
                 for (int j = 2; j >= 0; j--)
                 {
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Dop_vel[j], 900, 0, positionDiagram[0].Min_dop, 50, 1, out top_y);
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Dop_vel[j], 900, 0, positionDiagram[0].Min_dop, 50, 1, out bottom_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Dop_vel[j], MAX_DOP, MIN_DOP, positionDiagram[0].Min_dop, 50, 1, out top_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Dop_vel[j], MAX_DOP, MIN_DOP, positionDiagram[0].Min_dop, 50, 1, out bottom_y);
                     pen = pen_v;
                     if (j == 0)
                     {
@@ -503,7 +503,7 @@ namespace GNSS_Monitor
             Pen penOutside = Pens.Yellow;
             Pen penInside = Pens.Lime;
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < MAX_LEVEL_BAR; i++)
             {
                 NMEA_Parser.Satellite satellite = nmea[0].ChInfo.GetSatellite(i);
                 textBoxArray[i].Text = string.Format("{0:D2}", satellite.SvID);
@@ -616,14 +616,14 @@ namespace GNSS_Monitor
             }
             ave = num / 2;
             // 縦軸を等分に
-            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 15000, -15000, 50, 1, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_TCXO, MIN_TCXO, 50, 1, x, diff_x, diff_y);
             positionDiagram[0].Max_tcxo = max;
             positionDiagram[0].Min_tcxo = min;
             // グラフ
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Tcxo, 15000, -15000, positionDiagram[0].Min_tcxo, 50, 1, out top_y);
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Tcxo, 15000, -15000, positionDiagram[0].Min_tcxo, 50, 1, out bottom_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Tcxo, MAX_TCXO, MIN_TCXO, positionDiagram[0].Min_tcxo, 50, 1, out top_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Tcxo, MAX_TCXO, MIN_TCXO, positionDiagram[0].Min_tcxo, 50, 1, out bottom_y);
                 g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
             }
         } // Form1_Paint_TcxoOffset
@@ -643,14 +643,14 @@ namespace GNSS_Monitor
             }
             ave = num / 2;
             // 縦軸を等分に
-            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 15000, -15000, 50, 1, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_TCXO, MIN_TCXO, 50, 1, x, diff_x, diff_y);
             positionDiagram[0].Max_tcxo = max;
             positionDiagram[0].Min_tcxo = min;
             // グラフ
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Tcxo, 15000, -15000, positionDiagram[0].Min_tcxo, 50, 1, out top_y);
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Tcxo, 15000, -15000, positionDiagram[0].Min_tcxo, 50, 1, out bottom_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Tcxo, MAX_TCXO, MIN_TCXO, positionDiagram[0].Min_tcxo, 50, 1, out top_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Tcxo, MAX_TCXO, MIN_TCXO, positionDiagram[0].Min_tcxo, 50, 1, out bottom_y);
                 g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
             }
         } // Form1_Paint_Current
@@ -773,14 +773,14 @@ namespace GNSS_Monitor
                 ave = num / 2;
             }
             // 縦軸100ごと
-            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 9000, 0, 100, 10, x, diff_x, diff_y);
+            Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_VEL, MIN_VEL, 100, 10, x, diff_x, diff_y);
             positionDiagram[0].Max_vel = max;
             positionDiagram[0].Min_vel = min;
             // グラフ
             for (i = 83 - positionDiagram[0].Counter + 1; i < 83; i++)
             {
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Vel, 9000, 0, positionDiagram[0].Min_vel, 50, 2, out top_y);
-                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Vel, 9000, 0, positionDiagram[0].Min_vel, 50, 2, out bottom_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i).Vel, MAX_VEL, MIN_VEL, positionDiagram[0].Min_vel, 50, 2, out top_y);
+                Form1_Paint_SomeDiagrams_GetY(positionDiagram[0].GetDopPlot(i - 1).Vel, MAX_VEL, MIN_VEL, positionDiagram[0].Min_vel, 50, 2, out bottom_y);
                 g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
             }
 
@@ -802,14 +802,14 @@ namespace GNSS_Monitor
                     ave = num / 2;
                 }
                 // 縦軸100ごと
-                Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, 9000, 0, 100, 10, x, diff_x, diff_y);
+                Form1_Paint_SomeDiagrams_ControlY(ave, ref max, ref min, MAX_VEL, MIN_VEL, 100, 10, x, diff_x, diff_y);
                 positionDiagramRAW[0].Max_vel = max;
                 positionDiagramRAW[0].Min_vel = min;
                 // グラフ
                 for (i = 83 - positionDiagramRAW[0].Counter + 1; i < 83; i++)
                 {
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i).Speed, 9000, 0, positionDiagramRAW[0].Min_vel, 50, 2, out top_y);
-                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i - 1).Speed, 9000, 0, positionDiagramRAW[0].Min_vel, 50, 2, out bottom_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i).Speed, MAX_VEL, MIN_VEL, positionDiagramRAW[0].Min_vel, 50, 2, out top_y);
+                    Form1_Paint_SomeDiagrams_GetY(positionDiagramRAW[0].GetDopPlot(i - 1).Speed, MAX_VEL, MIN_VEL, positionDiagramRAW[0].Min_vel, 50, 2, out bottom_y);
                     g.DrawLine(pen, 291 + i + x - diff_x, top_y - diff_y, 291 + i - 1 + x - diff_x, bottom_y - diff_y);
                 }
             }
