@@ -556,11 +556,10 @@ namespace GNSS_Monitor
                 maxIndicator = FW1LEN + FW2LEN + FW3LEN + FW4LEN + FW5LEN + FW6LEN + EXEC;
 
                 updateLog("### Start LOADER Block1");
-                // The numbers 0 and 1 are LoadCmd values, so loaders and firmware alternate LOADH
-                // and LOADC. Loaders go in 8192-byte blocks at the current rate. The rate is
-                // switched only after the second loader, and the firmware images follow at the new
-                // rate.
-                if (false == fwDTCheck(bt1, 0, DIVISIOB_SEND))
+                // Loaders and firmware alternate LOADH and LOADC. Loaders go in 8192-byte blocks at
+                // the current rate. The rate is switched only after the second loader, and the
+                // firmware images follow at the new rate.
+                if (false == fwDTCheck(bt1, (int)LoadCmd.LOADH, DIVISIOB_SEND))
                 {
                     e.Cancel = true;
                     return;
@@ -568,7 +567,7 @@ namespace GNSS_Monitor
 
 
                 updateLog("### Start LOADER Block2");
-                if (false == fwDTCheck(bt2, 1, DIVISIOB_SEND))
+                if (false == fwDTCheck(bt2, (int)LoadCmd.LOADC, DIVISIOB_SEND))
                 {
                     e.Cancel = true;
                     return;
@@ -583,28 +582,28 @@ namespace GNSS_Monitor
                 }
 
                 updateLog("### Start FIRMWARE Block1");
-                if (false == fwDTCheck(bt3, 0, BATCH_SEND))
+                if (false == fwDTCheck(bt3, (int)LoadCmd.LOADH, BATCH_SEND))
                 {
                     e.Cancel = true;
                     return;
                 }
 
                 updateLog("### Start FIRMWARE Block2");
-                if (false == fwDTCheck(bt4, 1, BATCH_SEND))
+                if (false == fwDTCheck(bt4, (int)LoadCmd.LOADC, BATCH_SEND))
                 {
                     e.Cancel = true;
                     return;
                 }
 
                 updateLog("### Start FIRMWARE Block3");
-                if (false == fwDTCheck(bt5, 0, BATCH_SEND))
+                if (false == fwDTCheck(bt5, (int)LoadCmd.LOADH, BATCH_SEND))
                 {
                     e.Cancel = true;
                     return;
                 }
                 
                 updateLog("### Start FIRMWARE Block4");
-                if (false == fwDTCheck(bt6, 1, BATCH_SEND))
+                if (false == fwDTCheck(bt6, (int)LoadCmd.LOADC, BATCH_SEND))
                 {
                     e.Cancel = true;
                     return;

@@ -2479,10 +2479,9 @@ namespace GNSS_Monitor
                 }
 
                 UpdateLog("Start FIRMWARE Block1");
-                // Blocks 1 and 3 go out with load command index 0 (LOADH) and blocks 2 and 4 with
-                // index 1 (LOADC). That index selects both the command text and the reply handling
-                // in fwDTCheck.
-                if (!fwDTCheck(txFirmwareImg1, 0, nRtnCnt))
+                // Blocks 1 and 3 go out with LOADH and blocks 2 and 4 with LOADC. That index selects
+                // both the command text and the reply handling in fwDTCheck.
+                if (!fwDTCheck(txFirmwareImg1, (int)LoadCmd.LOADH, nRtnCnt))
                 {
                     e.Result = 0;
                     return;
@@ -2495,7 +2494,7 @@ namespace GNSS_Monitor
                 }
 
                 UpdateLog("Start FIRMWARE Block2");
-                if (!fwDTCheck(txFirmwareImg2, 1, nRtnCnt2))
+                if (!fwDTCheck(txFirmwareImg2, (int)LoadCmd.LOADC, nRtnCnt2))
                 {
                     e.Result = 0;
                     return;
@@ -2508,7 +2507,7 @@ namespace GNSS_Monitor
                 }
 
                 UpdateLog("Start FIRMWARE Block3");
-                if (!fwDTCheck(txFirmwareImg3, 0, nRtnCnt3))
+                if (!fwDTCheck(txFirmwareImg3, (int)LoadCmd.LOADH, nRtnCnt3))
                 {
                     e.Result = 0;
                     return;
@@ -2521,7 +2520,7 @@ namespace GNSS_Monitor
                 }
 
                 UpdateLog("Start FIRMWARE Block4");
-                if (!fwDTCheck(txFirmwareImg4, 1, nRtnCnt4))
+                if (!fwDTCheck(txFirmwareImg4, (int)LoadCmd.LOADC, nRtnCnt4))
                 {
                     e.Result = 0;
                     return;
@@ -2684,7 +2683,7 @@ namespace GNSS_Monitor
 
                     // With LOADH every packet waits up to timeOut for the reply texts in mess. The
                     // byte count drops only after the send.
-                    if (iLoadCmd == 0)
+                    if (iLoadCmd == (int)LoadCmd.LOADH)
                     {
                         result = this.ioProxy.SendData(mess, null, txCmd, timeOut);
                         txByteCount -= fwByteCount;
