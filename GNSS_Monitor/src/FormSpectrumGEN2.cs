@@ -821,7 +821,7 @@ namespace GNSS_Monitor
 						textBox_NOISE
 					}
 				};
-				for (int j = 0; j < 6; j++)
+				for (int j = 0; j < NUM_PEAK_SPECTRUM; j++)
 				{
 					peakSpectrumTbl[i, j].Text = string.Format("{0:F1}", noiseTest.PeakSpectrum[j]);
 					int num = (int)noiseTest.PeakFrequency[j];
@@ -1238,7 +1238,7 @@ namespace GNSS_Monitor
 					using (StreamWriter streamWriter = new StreamWriter(Filename))
 					{
 						streamWriter.Write("DATE,");
-						for (int i = 0; i < 6; i++)
+						for (int i = 0; i < NUM_PEAK_SPECTRUM; i++)
 						{
 							streamWriter.Write(string.Format("UNC Peak{0}[Hz],UNC Peak{0}[dB],", i + 1));
 						}
@@ -1250,7 +1250,7 @@ namespace GNSS_Monitor
                         {
                             streamWriter.Write("UNC C/N0[dBHz], UNC Spur[dB], UNC Noise[dB],");
                         }
-                        for (int j = 0; j < 6; j++)
+                        for (int j = 0; j < NUM_PEAK_SPECTRUM; j++)
 						{
 							streamWriter.Write(string.Format("Peak{0}[Hz],Peak{0}[db],", j + 1));
 						}
@@ -1282,7 +1282,7 @@ namespace GNSS_Monitor
 					streamWriter.Write(DateTime.Now.ToString("yyyy/MM/dd/HH:mm:ss,"));
 					for (int i = 0; i < 2; i = checked(i + 1))
 					{
-						for (int j = 0; j < 6; j = checked(j + 1))
+						for (int j = 0; j < NUM_PEAK_SPECTRUM; j = checked(j + 1))
 						{
 							streamWriter.Write(string.Format("{0:F},{1:F},", noiseTestArray[i].peakFreqArray[j], noiseTestArray[i].peakSpectrumArray[j]));
 						}
@@ -2627,13 +2627,13 @@ namespace GNSS_Monitor
 
 			public double[] SpectrumFFTArray = new double[1024];
 
-			public double[] PeakSpectrum = new double[6];
+			public double[] PeakSpectrum = new double[NUM_PEAK_SPECTRUM];
 
-			public double[] PeakSpectrumFFT = new double[6];
+			public double[] PeakSpectrumFFT = new double[NUM_PEAK_SPECTRUM];
 
-			public double[] PeakFrequency = new double[6];
+			public double[] PeakFrequency = new double[NUM_PEAK_SPECTRUM];
 
-			public double[,] peakHistory = new double[6, 5];
+			public double[,] peakHistory = new double[NUM_PEAK_SPECTRUM, 5];
 
 			public double[] hisCN0 = new double[5];
 
@@ -2641,9 +2641,9 @@ namespace GNSS_Monitor
 
 			public double[] hisNoise = new double[5];
 
-			public double[] peakFreqArray = new double[6];
+			public double[] peakFreqArray = new double[NUM_PEAK_SPECTRUM];
 
-			public double[] peakSpectrumArray = new double[6];
+			public double[] peakSpectrumArray = new double[NUM_PEAK_SPECTRUM];
 
 			/// <summary>
 			/// Clears the sums and peaks between passes; SpectrumArray and the histories stay.
@@ -2653,7 +2653,7 @@ namespace GNSS_Monitor
 				cntSquareFFT64 = 0;
 				SquareFFT64 = 0;
 				SquareFFT512 = 0;
-				for (int i = 0; i < 6; i++)
+				for (int i = 0; i < NUM_PEAK_SPECTRUM; i++)
 				{
 					PeakSpectrum[i] = 0;
 					PeakSpectrumFFT[i] = 0;
@@ -2710,7 +2710,7 @@ namespace GNSS_Monitor
 			{
 				for (int i = 4; i > 0; i--)
 				{
-					for (int j = 0; j < 6; j++)
+					for (int j = 0; j < NUM_PEAK_SPECTRUM; j++)
 					{
 						this.peakHistory[j, i] = this.peakHistory[j, i - 1];
 					}
@@ -2735,7 +2735,7 @@ namespace GNSS_Monitor
 				}
 				List<KeyValuePair<double, double[]>> list = new List<KeyValuePair<double, double[]>>(dictionary);
 				list.Sort(new Comparison<KeyValuePair<double, double[]>>(FormSpectrumGEN2.CompareKeyValuePair));
-				for (int j = 0; j < 6; j++)
+				for (int j = 0; j < NUM_PEAK_SPECTRUM; j++)
 				{
 					this.PeakSpectrum[j] = list[j].Value[0];
 					this.PeakSpectrumFFT[j] = list[j].Value[1];
@@ -2761,7 +2761,7 @@ namespace GNSS_Monitor
 				// centerFreqTbl.
 				this.hisCN0[0] = 10.0 * Math.Log10(num2 / num) + 10.0 * Math.Log10((double)FFTsampleingRate);
 				double num3 = 0.0;
-				for (int j = 0; j < 6; j++)
+				for (int j = 0; j < NUM_PEAK_SPECTRUM; j++)
 				{
 					num3 += this.PeakSpectrumFFT[j] * this.PeakSpectrumFFT[j];
 				}
