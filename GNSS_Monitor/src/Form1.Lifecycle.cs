@@ -459,10 +459,9 @@ namespace GNSS_Monitor
             }
             this.WindowState = FormWindowState.Normal;
             base.Activate();
-            string name = Form1.NAME;
             // Dictionary.Add throws if Form1.NAME is already registered, so Form1_Load must run
             // only once.
-            this.updateNmeaObserverList.Add(name, new Action<Parser>(this.UpdateNMEA));
+            this.updateNmeaObserverList.Add(Form1.NAME, new Action<Parser>(this.UpdateNMEA));
             this.updateStatus(null);
             this.setPositionDiagramMouseEvent();
             if (!Form1.IsCUSTMER)
@@ -1020,10 +1019,9 @@ namespace GNSS_Monitor
             if (this.toolStripMenuItem_TERMINAL2.Checked)
             {
                 this.formTerminalAddPort = new FormTerminalAddPort(this);
-                string name = FormTerminalAddPort.NAME;
                 // Add throws if a form with this NAME is still registered. CloseChildForm removes
                 // the entry when the form closes.
-                this.controlFormList.Add(name, this.formTerminalAddPort);
+                this.controlFormList.Add(FormTerminalAddPort.NAME, this.formTerminalAddPort);
                 this.formTerminalAddPort.Show();
                 return;
             }

@@ -941,11 +941,9 @@ private void button_CMD_PLAY_Click(object sender, EventArgs e)
 {
     if (button_CMD_PLAY.Text.Equals("PLAY"))
     {
-        string dateSting = "";
-
         openFileDialog_LOG.DefaultExt = "txt";
         openFileDialog_LOG.Filter = "Command Log file(*.txt)|*.txt";
-        openFileDialog_LOG.FileName = "cmdlog_" + dateSting;
+        openFileDialog_LOG.FileName = "cmdlog_";
         if (openFileDialog_LOG.ShowDialog(this.Name, CURRENT_PATH_PLAY) == DialogResult.OK)
         {
             OpenReadCmdLog(openFileDialog_LOG.FileName);

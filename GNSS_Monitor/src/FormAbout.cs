@@ -358,7 +358,7 @@ namespace GNSS_Monitor
                = Registry.LocalMachine.OpenSubKey(key);
 
             // ProcessorNameString can carry padding spaces, which Trim removes before display.
-            string strSource = (string)regkey.GetValue("ProcessorNameString").ToString();
+            string strSource = regkey.GetValue("ProcessorNameString").ToString();
             strSource = strSource.Trim();
             textBoxComponentInfo.Text += "Processor\t\t: "  + strSource + "\r\n";
             textBoxComponentInfo.Text += "Technology\t: "   + regkey.GetValue("Identifier") + "\r\n";

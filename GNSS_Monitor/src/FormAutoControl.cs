@@ -2043,12 +2043,10 @@ namespace GNSS_Monitor
 
         private void FormAutoControl_SizeChanged(object sender, EventArgs e)
         {
-            Object o = sender;
-            TabControl obj = tabControl_LOG as TabControl;
-            Form form = o as Form;
+            Form form = sender as Form;
             // 243 px are kept for the controls above the log tabs. For example, a form 600 px high
             // gives tabs 357 px high.
-            obj.Size = new System.Drawing.Size(form.Size.Width, form.Height - 243);
+            tabControl_LOG.Size = new System.Drawing.Size(form.Size.Width, form.Height - 243);
         }
 
         private void backgroundWorker_POWERMETER_DoWork(object sender, DoWorkEventArgs e)
