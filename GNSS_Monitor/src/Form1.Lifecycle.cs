@@ -191,9 +191,9 @@ namespace GNSS_Monitor
         /// </summary>
         private bool[] modPositioning = new bool[25];
 
-        private string[] UbName = new string[8];
+        private string[] UbName = new string[Classes.UserButton.MAX_USER_BUTTON];
 
-        private string[] UbCommand = new string[8];
+        private string[] UbCommand = new string[Classes.UserButton.MAX_USER_BUTTON];
 
         private bool[] IsUpdateStatusBar = new bool[4];
 
@@ -226,8 +226,8 @@ namespace GNSS_Monitor
             {
                 this.IsUpdateStatusBar[j] = true;
             }
-            this.toolTips = new ToolTip[8];
-            for (int k = 0; k < 8; k++)
+            this.toolTips = new ToolTip[Classes.UserButton.MAX_USER_BUTTON];
+            for (int k = 0; k < Classes.UserButton.MAX_USER_BUTTON; k++)
             {
                 this.toolTips[k] = new ToolTip();
             }
@@ -806,9 +806,9 @@ namespace GNSS_Monitor
             if (1 == processesByName.Length)
             {
                 this.Text += " [Server]";
-                this.PipeCommand = new string[8];
-                this.PipeServer = new BackgroundWorker[8];
-                for (int j = 0; j < 8; j++)
+                this.PipeCommand = new string[MAX_SERVER];
+                this.PipeServer = new BackgroundWorker[MAX_SERVER];
+                for (int j = 0; j < MAX_SERVER; j++)
                 {
                     this.PipeServer[j] = new BackgroundWorker();
                     this.PipeServer[j].DoWork += new DoWorkEventHandler(this.backgroundWorker_SERVER_DoWork);
@@ -830,7 +830,7 @@ namespace GNSS_Monitor
         {
             if (this.PipeServer != null)
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < MAX_SERVER; i++)
                 {
                     this.PipeCommand[i] = cmd;
                 }

@@ -924,9 +924,9 @@ namespace GNSS_Monitor
             // 設定情報の読み込み
             Classes.UserButton ubtn = new Classes.UserButton();
             ubtn.AutoLoad();
-            // Exactly 8 entries are read, so buttons, UbName, UbCommand and toolTips must each
-            // hold at least 8.
-            for (int i = 0; i < 8; i++)
+            // Exactly MAX_USER_BUTTON entries are read, so buttons, UbName, UbCommand and toolTips
+            // must each hold at least that many.
+            for (int i = 0; i < Classes.UserButton.MAX_USER_BUTTON; i++)
             {
                 this.UbName[i] = ubtn[i].Name;
                 this.UbCommand[i] = ubtn[i].Command;
