@@ -73,10 +73,10 @@ namespace GNSS_Monitor
             try
             {
                 Packet p = null;
-                uint readCount = 0;
+                uint latestTimeStamp = 0;
                 double timeStump = 0;
 
-                while ((p = amMeterData.GetData(ref readCount) ) != null )
+                while ((p = amMeterData.GetData(ref latestTimeStamp) ) != null )
                 {
                     AMmeter data = p as AMmeter;
                     // Timestamp is scaled by 1/1000 for the X axis, e.g. 12345 becomes 12.345.
@@ -85,31 +85,31 @@ namespace GNSS_Monitor
                     // 3.0, 3.9 gets none and 4.0 gets one.
                     bool isShowLabel = timeStump - showLabelTime >= 1;
 
-                    Series accSeries = chart_CURRENT.Series[0];
-                    double accData = data.AcruxElectricity / 1000d;
+                    Series acruxSeries = chart_CURRENT.Series[0];
+                    double acruxCurrent = data.AcruxElectricity / 1000d;
                     // Each series is capped at MAX_SAMPLES points; the oldest is dropped before
                     // the new one is added.
-                    if (accSeries.Points.Count >= SensorData.MAX_SAMPLES)
+                    if (acruxSeries.Points.Count >= SensorData.MAX_SAMPLES)
                     {
-                        accSeries.Points.RemoveAt(0);
+                        acruxSeries.Points.RemoveAt(0);
                     }
-                    DataPoint dataPointAcc = new DataPoint();
-                    dataPointAcc.SetValueXY(timeStump, accData);
-                    dataPointAcc.BorderWidth = 2;
-                    dataPointAcc.IsValueShownAsLabel = isShowLabel;
-                    accSeries.Points.Add(dataPointAcc);
+                    DataPoint dataPointAcrux = new DataPoint();
+                    dataPointAcrux.SetValueXY(timeStump, acruxCurrent);
+                    dataPointAcrux.BorderWidth = 2;
+                    dataPointAcrux.IsValueShownAsLabel = isShowLabel;
+                    acruxSeries.Points.Add(dataPointAcrux);
 
-                    Series gyroSeries = chart_CURRENT.Series[1];
-                    double gyroData = data.SensorElectricity / 1000d;
-                    if (gyroSeries.Points.Count >= SensorData.MAX_SAMPLES)
+                    Series sensorSeries = chart_CURRENT.Series[1];
+                    double sensorCurrent = data.SensorElectricity / 1000d;
+                    if (sensorSeries.Points.Count >= SensorData.MAX_SAMPLES)
                     {
-                        gyroSeries.Points.RemoveAt(0);
+                        sensorSeries.Points.RemoveAt(0);
                     }
-                    DataPoint dataPointGyro = new DataPoint();
-                    dataPointGyro.SetValueXY(timeStump, gyroData);
-                    dataPointGyro.BorderWidth = 2;
-                    dataPointGyro.IsValueShownAsLabel = isShowLabel;
-                    gyroSeries.Points.Add(dataPointGyro);
+                    DataPoint dataPointSensor = new DataPoint();
+                    dataPointSensor.SetValueXY(timeStump, sensorCurrent);
+                    dataPointSensor.BorderWidth = 2;
+                    dataPointSensor.IsValueShownAsLabel = isShowLabel;
+                    sensorSeries.Points.Add(dataPointSensor);
 
                     if(isShowLabel)
                     {
@@ -140,9 +140,9 @@ namespace GNSS_Monitor
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             // Invariant culture lets menu text such as "0.05" parse on systems that use a comma as
             // the decimal separator.
-            double axisX = double.Parse(item.Text, CultureInfo.InvariantCulture);
-            chart_CURRENT.ChartAreas[0].AxisY.Maximum = axisX;
-            sensorChart.SetRange(0, 0, axisX);
+            double axisYMaximum = double.Parse(item.Text, CultureInfo.InvariantCulture);
+            chart_CURRENT.ChartAreas[0].AxisY.Maximum = axisYMaximum;
+            sensorChart.SetRange(0, 0, axisYMaximum);
 
             mainForm.updateDropDownItem(item, toolStripMenuItem_ACRUX_SCALE.DropDownItems);
         }
@@ -150,9 +150,9 @@ namespace GNSS_Monitor
         private void toolStripMenuItem_SENSOR_SCALE_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
-            double axisX = double.Parse(item.Text, CultureInfo.InvariantCulture);
-            chart_CURRENT.ChartAreas[1].AxisY.Maximum = axisX;
-            sensorChart.SetRange(1, 0, axisX);
+            double axisYMaximum = double.Parse(item.Text, CultureInfo.InvariantCulture);
+            chart_CURRENT.ChartAreas[1].AxisY.Maximum = axisYMaximum;
+            sensorChart.SetRange(1, 0, axisYMaximum);
 
             mainForm.updateDropDownItem(item, toolStripMenuItem_SENSOR_SCALE.DropDownItems);
         }
