@@ -570,16 +570,16 @@ namespace GNSS_Monitor
                         // The cast truncates, so 32.9 s goes to bin 32. Anything of 300 s or more
                         // is pooled in the last bin.
                         if ((int)TTFF < LENGTH_DIST - 1) { ++Dist[(int)TTFF]; } else { ++Dist[LENGTH_DIST - 1]; }
-                        int roops = 0;
+                        int cumulativeFixes = 0;
                         // Rate[i] becomes the cumulative percentage of fixes at or below bin i,
                         // truncated. Example: fixes in bins 30, 30, 45 and 60 give Rate[30]=50,
                         // Rate[45]=75 and Rate[60]=100. The loop stops once every fix is counted,
                         // so higher bins are not rewritten.
-                        for (int idensity = 0; idensity < LENGTH_DIST; ++idensity)
+                        for (int bin = 0; bin < LENGTH_DIST; ++bin)
                         {
-                            roops += (int)Dist[idensity];
-                            Rate[idensity] = (int)(roops / (double)numFixed * 100.0);
-                            if (roops >= numFixed) { break; }
+                            cumulativeFixes += (int)Dist[bin];
+                            Rate[bin] = (int)(cumulativeFixes / (double)numFixed * 100.0);
+                            if (cumulativeFixes >= numFixed) { break; }
                         }
 
                         updateTextBox(textBox_FIXED_COUNT, numFixed.ToString());
