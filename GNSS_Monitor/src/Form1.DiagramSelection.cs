@@ -576,21 +576,21 @@ namespace GNSS_Monitor
 		public void timer1_Tick(object sender, EventArgs e)
 		{
 			// Pick the nearest of the 9 registered courses by straight-line distance in raw
-			// degrees. tmp4 starts at 3,600,000, far above any real degree distance, so the first
-			// course always wins the first comparison. Ties keep the lower index.
+			// degrees. nearestDistance starts at 3,600,000, far above any real degree distance, so
+			// the first course always wins the first comparison. Ties keep the lower index.
 			if (formMap != null && formMap.Auto && nmea[0].Fix.IsFixed())
 			{
-				double tmp2;
-				double tmp4 = 3600.0 * 1000.0;
+				double lonDiff2;
+				double nearestDistance = 3600.0 * 1000.0;
 				int course = 0;
 				for (int jj = 0; jj < 9; jj++)
 				{
-					double tmp1 = Math.Pow(nmea[0].Fix.GetLatitude() - formMap.RegisteredLat[jj], 2.0);
-					tmp2 = Math.Pow(nmea[0].Fix.GetLongitude() - formMap.RegisteredLon[jj], 2.0);
-					double tmp3 = Math.Sqrt(tmp1 + tmp2);
-					if (tmp4 > tmp3)
+					double latDiff2 = Math.Pow(nmea[0].Fix.GetLatitude() - formMap.RegisteredLat[jj], 2.0);
+					lonDiff2 = Math.Pow(nmea[0].Fix.GetLongitude() - formMap.RegisteredLon[jj], 2.0);
+					double distance = Math.Sqrt(latDiff2 + lonDiff2);
+					if (nearestDistance > distance)
 					{
-						tmp4 = tmp3;
+						nearestDistance = distance;
 						course = jj;
 					}
 				}
