@@ -61,11 +61,11 @@ namespace GNSS_Monitor
             return SendData(expectedReplies, sendCmd, dataImage, timeoutValue, null);
         }
         /// <summary>
-        /// expectedReplies needs at least four entries: success, resend, error and special text, and any
-        /// of them may be null. A null expectedReplies returns true right after sending. The checks run in
-        /// that order, so a line matching several texts takes the first branch. A positive timeout
-        /// throws after that many milliseconds, zero waits with no limit, and a negative value
-        /// polls once and returns false.
+        /// expectedReplies needs at least four entries: success, resend, error and special text,
+        /// and any of them may be null. A null expectedReplies returns true right after sending.
+        /// The checks run in that order, so a line matching several texts takes the first branch.
+        /// A positive timeout throws after that many milliseconds, zero waits with no limit, and a
+        /// negative value polls once and returns false.
         /// </summary>
         public bool SendData(String[] expectedReplies, string sendCmd, byte[] dataImage, long timeoutValue, Action<String>recvData)
         {

@@ -206,8 +206,8 @@ namespace GNSS_Monitor
         }
 
         /// <summary>
-        /// A missing, empty or unparsable value returns defaultValue. bool.TryParse accepts true and
-        /// false in any case, but not 1 or 0.
+        /// A missing, empty or unparsable value returns defaultValue. bool.TryParse accepts true
+        /// and false in any case, but not 1 or 0.
         /// </summary>
         public bool GetBool(string sectionName, string keyName, bool defaultValue)
         {
