@@ -240,16 +240,16 @@ namespace GNSS_Monitor
         /// </summary>
         private int getBaudRate(String exMessage)
         {
-            int getBaudRate = 0;
+            int baudRate = 0;
             string sbaud;
-            string Symbol = null;
+            string stopBitsText = null;
 
             //ボーレートの取得判定
             if (exMessage.IndexOf(",") >= 0)
             {
                 sbaud = GetBetweenStrings("(", ",", exMessage);
-                Symbol = GetBetweenStrings(",", ")", exMessage);
-                StopBit = int.Parse(Symbol);
+                stopBitsText = GetBetweenStrings(",", ")", exMessage);
+                StopBit = int.Parse(stopBitsText);
             }
             else
             {
@@ -259,9 +259,9 @@ namespace GNSS_Monitor
 
             if (sbaud != null)
             {
-                getBaudRate = int.Parse(sbaud);
+                baudRate = int.Parse(sbaud);
             }
-            return getBaudRate;
+            return baudRate;
         }
 
         /// <summary>
@@ -318,17 +318,17 @@ namespace GNSS_Monitor
         private bool ChengeSerialPortSetting()
         {
             bool retStatus = false;
-            int getBaudRate = 0;
+            int newBaudRate = 0;
 
-            getBaudRate = ReplyGetBaudRate();
-            if ((getBaudRate != 0) && (bChangBR_State == false))
+            newBaudRate = ReplyGetBaudRate();
+            if ((newBaudRate != 0) && (bChangBR_State == false))
             {
                 bakBaudRate = mainForm.GetSerialPortBaudRate();
                 bakHandshake = mainForm.GetSerialPortHandshake();
 
                 mainForm.DisconnectPort();
 
-                mainForm.SetSerialPortBaudRate(getBaudRate);
+                mainForm.SetSerialPortBaudRate(newBaudRate);
                 // StopBit was set by getBaudRate during ReplyGetBaudRate above, so this call must
                 // stay after it.
                 mainForm.SetSerialPortStopBits(StopBit);
