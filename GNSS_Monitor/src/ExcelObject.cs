@@ -64,6 +64,23 @@ namespace GNSS_Monitor
         /// </summary>
         public void Dispose()
         {
+            releaseSheet();
+            if (workbookObject != null)
+            {
+                workbookObject.Close(Type.Missing, Type.Missing, Type.Missing);
+                release(workbookObject);
+                workbookObject = null;
+            }
+            if (excelObject != null)
+            {
+                excelObject.Quit();
+                release(excelObject);
+                excelObject = null;
+            }
+        }
+        // Releases the sheet and its ranges, also before the next sheet is taken.
+        void releaseSheet()
+        {
             if (col != null)
             {
                 release(col);
@@ -79,18 +96,6 @@ namespace GNSS_Monitor
                 release(workSheet);
                 workSheet = null;
             }
-            if (workbookObject != null)
-            {
-                workbookObject.Close(Type.Missing, Type.Missing, Type.Missing);
-                release(workbookObject);
-                workbookObject = null;
-            }
-            if (excelObject != null)
-            {
-                excelObject.Quit();
-                release(excelObject);
-                excelObject = null;
-            }
         }
         // only a COM object is counted by the runtime; the workbook stand-in is a plain one
         static void release(object o)
@@ -102,21 +107,7 @@ namespace GNSS_Monitor
                 // Sheet indices start at 1, and one sheet is visited per call.
                 case 0:                     // シートを検索する
                     if ( workbookObject != null && sheetIndex <= workbookObject.Sheets.Count) {
-                        if (col != null)
-                        {
-                            release(col);
-                            col = null;
-                        }
-                        if (row != null)
-                        {
-                            release(row);
-                            row = null;
-                        }
-                        if (workSheet != null)
-                        {
-                            release(workSheet);
-                            workSheet = null;
-                        }
+                        releaseSheet();
                         this.workSheet    = (Worksheet)workbookObject.Sheets[sheetIndex];
                         string sheetName  = workSheet.Name.Trim();
                         // The cover sheet fills the list of sheets to run. It must come before the

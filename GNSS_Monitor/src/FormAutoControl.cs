@@ -2477,8 +2477,8 @@ namespace GNSS_Monitor
                 }
 
                 UpdateLog("Start FIRMWARE Block1");
-                // Blocks 1 and 3 go out with LOADH and blocks 2 and 4 with LOADC. That index selects
-                // both the command text and the reply handling in fwDTCheck.
+                // Blocks 1 and 3 go out with LOADH and blocks 2 and 4 with LOADC. The load command
+                // selects both the command text and the reply handling in fwDTCheck.
                 if (!fwDTCheck(txFirmwareImg1, (int)LoadCmd.LOADH, nRtnCnt))
                 {
                     e.Result = 0;
