@@ -5,9 +5,10 @@
 //
 // usage: mono Receiver.exe <device> [options]
 //   <device>         the device end of the pty pair, e.g. ./gnss-device
-//   --peer <path>    the program's end, e.g. ./COM9. While nothing reads there for 3 s, what piled up
-//                    is dropped, as on a serial line nobody listens to; without it, output waits in
-//                    the pty until the program opens the port (and blocks when ~32 KB wait).
+//   --peer <path>    the program's end, e.g. ./COM9. While no program has it open and nothing reads
+//                    there for 3 s, what piled up is dropped, as on a serial line nobody listens to;
+//                    without it, output waits in the pty until the program opens the port (and blocks
+//                    when ~32 KB wait).
 //   --lat <deg>      latitude, + north                 (default 35.681236)
 //   --lon <deg>      longitude, + east                 (default 139.767125)
 //   --alt <m>        altitude above mean sea level     (default 40.0)
@@ -393,22 +394,50 @@ partial class Receiver
 }
 
 // The program's end of the pair, watched so that output nobody reads does not pile up there:
-// when its input queue has not shrunk for 3 epochs, it is flushed.
+// when no program has it open and its input queue has not shrunk for 3 epochs, it is flushed. The
+// queue alone can't tell: a program that reads slower than the noise test writes keeps it full too.
 class PeerQueue
 {
     [DllImport("libc", SetLastError = true)] static extern int open(string path, int flags);
     [DllImport("libc", SetLastError = true)] static extern int ioctl(int fd, ulong request, ref int value);
     [DllImport("libc", SetLastError = true)] static extern int tcflush(int fd, int queue);
+    [DllImport("libc", SetLastError = true)] static extern long readlink(string path, byte[] buf, long size);
     const int O_RDWR = 2, O_NOCTTY = 0x100, O_NONBLOCK = 0x800, TCIFLUSH = 0;
     const ulong FIONREAD = 0x541B;
 
     readonly int fd;
+    readonly string pty;   // the pty behind the path, as /proc names it
     int previous, idle;
 
     public PeerQueue(string path)
     {
         fd = open(path, O_RDWR | O_NOCTTY | O_NONBLOCK);
         if (fd < 0) Console.Error.WriteLine("Receiver: cannot watch " + path + " (errno " + Marshal.GetLastWin32Error() + "); output to it may pile up");
+        else pty = Link("/proc/self/fd/" + fd);
+    }
+
+    static string Link(string path)
+    {
+        var buf = new byte[256];
+        long n = readlink(path, buf, buf.Length);
+        return n > 0 ? Encoding.ASCII.GetString(buf, 0, (int)n) : null;
+    }
+
+    // a process other than this one and socat (which holds both ends) has the pty open
+    bool Opened()
+    {
+        int self = System.Diagnostics.Process.GetCurrentProcess().Id;
+        foreach (string dir in Directory.GetDirectories("/proc"))
+        {
+            if (!int.TryParse(Path.GetFileName(dir), out int pid) || pid == self) continue;
+            try
+            {
+                if (File.ReadAllText(dir + "/comm").Trim() != "socat" && Directory.GetFiles(dir + "/fd").Any(f => Link(f) == pty))
+                    return true;
+            }
+            catch (Exception) { }   // gone, or not ours to see
+        }
+        return false;
     }
 
     public void DropIfUnread()
@@ -416,7 +445,7 @@ class PeerQueue
         int queued = 0;
         if (fd < 0 || ioctl(fd, FIONREAD, ref queued) != 0) return;
         idle = queued > 0 && queued >= previous ? idle + 1 : 0;
-        if (idle >= 3)
+        if (idle >= 3 && !Opened())
         {
             tcflush(fd, TCIFLUSH);
             queued = 0;
