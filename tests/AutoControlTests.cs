@@ -211,7 +211,7 @@ namespace Tests
                     cover.Cell(1, 1).Value = "[TestSheet]"; cover.Cell(1, 2).Value = "[Enable]";
                     cover.Cell(2, 1).Value = "TEST_A"; cover.Cell(2, 2).Value = "1";
                     cover.Cell(3, 1).Value = "TEST_B"; cover.Cell(3, 2).Value = "1";
-                    cover.Cell(4, 1).Value = "[END]";
+                    cover.Cell(6, 1).Value = "[END]";   // after two blank rows
                     // TEST_A has an [Enable] column and TEST_B none: TEST_B's row runs
                     foreach (var (name, x, enable) in new[] { ("TEST_A", "21", "1"), ("TEST_B", "5", null) })
                     {

@@ -146,6 +146,15 @@ namespace Tests
                 string message = Answer(run);
                 byte sum = File.ReadAllBytes(file).Aggregate((byte)0, (x, b) => (byte)(x ^ b));
                 Assert.Equal("Checksum  error " + Environment.NewLine + $"sum[{sum ^ 4}] != {sum}", message);
+
+                // a RETRIEVE while the last one still runs cancels it and starts again, without waiting 12 s and throwing
+                run.Ui(() =>
+                {
+                    var g = new FormPVTLogSetting(run.Form, c => { }, null);
+                    g.SaveLogfile(file);
+                    g.SaveLogfile(file);
+                    F<System.ComponentModel.BackgroundWorker>(g, "backgroundWorker_PVT_LOG").CancelAsync();
+                });
             });
         }
 

@@ -197,7 +197,7 @@ namespace Tests
                 string model = File.ReadLines("/proc/cpuinfo").FirstOrDefault(l => l.StartsWith("model name"))?.Split(':')[1].Trim();
                 if (model != null) Assert.Contains("Processor\t\t: " + model, text);
                 long totalMB = long.Parse(Regex.Match(File.ReadAllText("/proc/meminfo"), @"MemTotal:\s+(\d+)").Groups[1].Value) / 1024;
-                Assert.Contains("Total     Physical Memory\t: " + Math.Min(totalMB, 2047) + " [MB]", text);
+                Assert.Contains("Total     Physical Memory\t: " + Math.Min(totalMB, 4095) + " [MB]", text);
             }
         }
     }

@@ -156,14 +156,14 @@ namespace GNSS_Monitor
                                         break;
                                     }
                                     // When an [ENABLE] column exists, a blank cell puts the sheet
-                                    // on the ignore list. A repeated name throws from Add.
+                                    // on the ignore list. A repeated name (a blank row) is kept once.
                                     if ( idxSheetNameIgnoreColumn >= 0 && this.getCellString(workSheet, numRow, idxSheetNameIgnoreColumn) == "")
                                     {
-                                        this.ignoreSheetNameDict.Add(sheetName1, false);
+                                        this.ignoreSheetNameDict[sheetName1] = false;
                                     }
                                     else
                                     {
-                                        this.sheetNameDict.Add(sheetName1, false);
+                                        this.sheetNameDict[sheetName1] = false;
                                     }
                                 }
                                 numRow++;

@@ -921,13 +921,16 @@ namespace GNSS_Monitor
             {
                 this.packetFuncList.Remove(form.Name);
             }
-            if (this.textRecieverList.ContainsKey(form.Name))
+            lock (this.textRecieverList)
             {
-                this.textRecieverList.Remove(form.Name);
-            }
-            if (this.textRecieverList.ContainsKey(form.Name + "_Line"))
-            {
-                this.textRecieverList.Remove(form.Name + "_Line");
+                if (this.textRecieverList.ContainsKey(form.Name))
+                {
+                    this.textRecieverList.Remove(form.Name);
+                }
+                if (this.textRecieverList.ContainsKey(form.Name + "_Line"))
+                {
+                    this.textRecieverList.Remove(form.Name + "_Line");
+                }
             }
             if (this.textSenderList.ContainsKey(form.Name))
             {

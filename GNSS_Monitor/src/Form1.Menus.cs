@@ -107,7 +107,11 @@ namespace GNSS_Monitor
                                 IsReplyDone = true;
                         }
 
-                    foreach (Action<string> callback in textRecieverList.Values)
+                    // Receivers are added and removed on other threads, so a copy is called.
+                    List<Action<string>> callbacks;
+                    lock (textRecieverList)
+                        callbacks = new List<Action<string>>(textRecieverList.Values);
+                    foreach (Action<string> callback in callbacks)
                         callback(recieveText);
 
                     // for wait response (PLAY adds and removes the keys on its own thread)
@@ -362,9 +366,9 @@ namespace GNSS_Monitor
                         // The line receiver is registered only while the modal dialog is open.
                         // Dictionary.Add throws if the key is present, so it must be removed
                         // before the next open.
-                        textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                        lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                         f.ShowDialog();
-                        textRecieverList.Remove(formName);
+                        lock (textRecieverList) textRecieverList.Remove(formName);
                     }
                 }
             }
@@ -387,16 +391,16 @@ namespace GNSS_Monitor
                     if (TargetBD == TARGET.GEN3_ES)
                         using (FirmwareDownloadGen3 f = new FirmwareDownloadGen3(this))
                         {
-                            textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                            lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                             f.ShowDialog();
-                            textRecieverList.Remove(formName);
+                            lock (textRecieverList) textRecieverList.Remove(formName);
                         }
                     else
                         using (FirmwareDownload f = new FirmwareDownload(this))
                         {
-                            textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                            lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                             f.ShowDialog();
-                            textRecieverList.Remove(formName);
+                            lock (textRecieverList) textRecieverList.Remove(formName);
                         }
                 }
             }
@@ -412,9 +416,9 @@ namespace GNSS_Monitor
             {
                 using (ForceBoot f = new ForceBoot(this))
                 {
-                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     f.ShowDialog();
-                    textRecieverList.Remove(formName);
+                    lock (textRecieverList) textRecieverList.Remove(formName);
                 }
             }
         }
@@ -443,8 +447,8 @@ namespace GNSS_Monitor
 
                 // One form feeds two text receivers, so the second needs the "_Line" suffix to
                 // keep its key distinct.
-                textRecieverList.Add(formName, new Action<string>(f.UpdateSentence));
-                textRecieverList.Add(formName + "_Line", new Action<string>(f.UpdateLine));
+                lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateSentence));
+                lock (textRecieverList) textRecieverList.Add(formName + "_Line", new Action<string>(f.UpdateLine));
                 textSenderList.Add(formName, new Action<string>(f.UpdateCmd));
                 updateNmeaObserverList.Add(formName, new Action<NMEA_Parser.Parser>(f.UpdateNMEA));
                 controlFormList.Add(formName, f);
@@ -509,7 +513,7 @@ namespace GNSS_Monitor
                 {
                     FormPVTLogSetting f = new FormPVTLogSetting(this, SendTextSerial1, null);
                     f.Show();
-                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -527,7 +531,7 @@ namespace GNSS_Monitor
                 {
                     FormSpectrumGEN2 f = new FormSpectrumGEN2(this);
                     f.Show();
-                    textRecieverList.Add(formName, new Action<string>(f.ConvertSpectrumData));
+                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.ConvertSpectrumData));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -596,7 +600,7 @@ namespace GNSS_Monitor
                 {
                     FormAssist f = new FormAssist(this, true);
                     f.Show();
-                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -979,9 +983,9 @@ private void toolStripMenuItem_FirmwareFlashLessBoot_Click(object sender, EventA
         {
             using (FirmwareFlashLessBootGen3 f = new FirmwareFlashLessBootGen3(this))
             {
-                textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                 f.ShowDialog();
-                textRecieverList.Remove(formName);
+                lock (textRecieverList) textRecieverList.Remove(formName);
             }
         }
     }

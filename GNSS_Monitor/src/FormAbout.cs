@@ -14,19 +14,19 @@ namespace GNSS_Monitor
     public class FormAbout : Form
     {
         /// <summary>
-        /// Field order and the eight int widths must match the structure GlobalMemoryStatus fills,
+        /// Field order and the eight 32-bit widths must match the structure GlobalMemoryStatus fills,
         /// since it is marshalled field by field in declaration order.
         /// </summary>
         public struct tagMEMORYSTATUS
         {
           public int dwLength;
           public int dwMemoryLoad;
-          public int dwTotalPhys;
-          public int dwAvailPhys;
-          public int dwTotalPageFile;
-          public int dwAvailPageFile;
-          public int dwTotalVirtual;
-          public int dwAvailVirtual;
+          public uint dwTotalPhys;
+          public uint dwAvailPhys;
+          public uint dwTotalPageFile;
+          public uint dwAvailPageFile;
+          public uint dwTotalVirtual;
+          public uint dwAvailVirtual;
         }
 
         private Form1 m_cParentForm;
@@ -376,7 +376,7 @@ namespace GNSS_Monitor
             memsta = new tagMEMORYSTATUS();
             // API I use "GlobalMemoryStatus"
             memsta.dwLength = Marshal.SizeOf(memsta);
-            // dwLength must be set to the marshalled size before the call. With eight int fields
+            // dwLength must be set to the marshalled size before the call. With eight 32-bit fields
             // this is 32 bytes.
             GlobalMemoryStatus(ref memsta);
             String data;

@@ -171,6 +171,8 @@ namespace GNSS_Monitor
         };
 
         List<string> nmeaHistory;
+        // Guards nmeaHistory, which the serial thread and the script thread both replace or null.
+        readonly object nmeaHistoryLock = new object();
         Simulator simulator = new Simulator();
 
         /// <summary>
@@ -711,7 +713,7 @@ namespace GNSS_Monitor
             // A new history is started and any old wait is cleared before the command goes out. A
             // reply that arrives before _WaitReply is called is then still found.
             waitCmdName = null;
-            nmeaHistory = new List<string>();
+            lock (nmeaHistoryLock) nmeaHistory = new List<string>();
 
             // Keywords are matched on the upper-cased text, but the plain-text branch sends the
             // original casing, only trimmed.
@@ -798,9 +800,9 @@ namespace GNSS_Monitor
         {
             Action f = () =>
             {
-                if (nmeaHistory != null)
+                lock (nmeaHistoryLock)
                 {
-                    lock (nmeaHistory)
+                    if (nmeaHistory != null)
                     {
                         nmeaHistory.Add(line);
                         // Once the 101st line arrives, the history is dropped entirely. From then
@@ -842,9 +844,9 @@ namespace GNSS_Monitor
             waitCmdName = cmdName;
 
             //配列チェック
-            if (nmeaHistory != null)
+            lock (nmeaHistoryLock)
             {
-                lock (nmeaHistory)
+                if (nmeaHistory != null)
                 {
                     foreach (string sentence in nmeaHistory)
                     {

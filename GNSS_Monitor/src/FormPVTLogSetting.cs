@@ -210,10 +210,12 @@ namespace GNSS_Monitor
         public void SaveLogfile(string filename)
         {
             // Cancel a download that is still running and wait for it before starting a new one.
+            // IsBusy turns false only when the worker's end, posted to this thread, is handled.
             if (backgroundWorker_PVT_LOG.IsBusy)
             {
                 backgroundWorker_PVT_LOG.CancelAsync();
-                WaitSaveLogfile();
+                while (backgroundWorker_PVT_LOG.IsBusy)
+                    Application.DoEvents();
             }
             textBox_PVT_LOGFILE.Text = filename;
 

@@ -22,24 +22,24 @@ intptr_t SendMessage(intptr_t hwnd, int32_t msg, intptr_t wParam, void *lParam)
 }
 
 /* C#: void GlobalMemoryStatus(ref tagMEMORYSTATUS lpBuffer), where FormAbout.tagMEMORYSTATUS is
- * eight int fields (32 bytes) in this order. Windows' own MEMORYSTATUS has SIZE_T fields; the C#
- * side declares int, so the values are written as int32 in bytes and a value above what an int
- * holds is given as INT32_MAX (2047 MB after the About box's two divisions by 1024), much as
- * 32-bit Windows caps them at 2 GB. Values from /proc/meminfo and /proc/self/status. */
+ * eight 32-bit fields (32 bytes) in this order. Windows' own MEMORYSTATUS has SIZE_T fields; the
+ * C# side is 32-bit, so the sizes are written as uint32 in bytes and a value above what one holds
+ * is given as UINT32_MAX (4095 MB after the About box's two divisions by 1024), much as 32-bit
+ * Windows caps them at 4 GB. Values from /proc/meminfo and /proc/self/status. */
 typedef struct {
     int32_t dwLength;
     int32_t dwMemoryLoad;      /* percent of physical memory in use */
-    int32_t dwTotalPhys;       /* MemTotal */
-    int32_t dwAvailPhys;       /* MemAvailable (MemFree on old kernels) */
-    int32_t dwTotalPageFile;   /* commit limit: MemTotal + SwapTotal */
-    int32_t dwAvailPageFile;   /* MemAvailable + SwapFree */
-    int32_t dwTotalVirtual;    /* the process's address space: RLIMIT_AS, or 128 TiB (x86_64/arm64 user space) */
-    int32_t dwAvailVirtual;    /* that minus VmSize */
+    uint32_t dwTotalPhys;      /* MemTotal */
+    uint32_t dwAvailPhys;      /* MemAvailable (MemFree on old kernels) */
+    uint32_t dwTotalPageFile;  /* commit limit: MemTotal + SwapTotal */
+    uint32_t dwAvailPageFile;  /* MemAvailable + SwapFree */
+    uint32_t dwTotalVirtual;   /* the process's address space: RLIMIT_AS, or 128 TiB (x86_64/arm64 user space) */
+    uint32_t dwAvailVirtual;   /* that minus VmSize */
 } MEMORYSTATUS32;
 
-static int32_t clamp32(unsigned long long v)
+static uint32_t clamp32(unsigned long long v)
 {
-    return v > INT32_MAX ? INT32_MAX : (int32_t)v;
+    return v > UINT32_MAX ? UINT32_MAX : (uint32_t)v;
 }
 
 /* value of "Key:  N kB" in a /proc file, in bytes; -1 when absent */
