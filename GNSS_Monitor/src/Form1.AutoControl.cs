@@ -16,14 +16,14 @@ namespace GNSS_Monitor
             string key = FormAssist.NAME + "_AutoControl";
             using (FormAssist f = new FormAssist(this, erase))
             {
-                lock (textRecieverList) textRecieverList.Add(key, new Action<string>(f.UpdateLine));
+                textRecieverList.Add(key, new Action<string>(f.UpdateLine));
                 try
                 {
                     return f.SendCEP(fileName, error);
                 }
                 finally
                 {
-                    lock (textRecieverList) textRecieverList.Remove(key);
+                    textRecieverList.Remove(key);
                 }
             }
         }
@@ -37,7 +37,7 @@ namespace GNSS_Monitor
             string key = FormPVTLogSetting.NAME + "_AutoControl";
             using (FormPVTLogSetting f = new FormPVTLogSetting(this, SendTextSerial1, error))
             {
-                lock (textRecieverList) textRecieverList.Add(key, new Action<string>(f.UpdateLine));
+                textRecieverList.Add(key, new Action<string>(f.UpdateLine));
                 try
                 {
                     f.SaveLogfile(fileName);
@@ -50,7 +50,7 @@ namespace GNSS_Monitor
                 }
                 finally
                 {
-                    lock (textRecieverList) textRecieverList.Remove(key);
+                    textRecieverList.Remove(key);
                     serialDataRecieveHacker = null;
                 }
             }

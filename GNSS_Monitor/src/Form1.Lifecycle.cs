@@ -80,7 +80,9 @@ namespace GNSS_Monitor
 
         private ArrayList binDataArray = new ArrayList();
 
-        private Dictionary<string, Action<string>> textRecieverList = new Dictionary<string, Action<string>>();
+        // Receivers are added and removed on the GUI and script threads while the serial thread
+        // calls them; a concurrent dictionary's Values is a copy, so neither disturbs the other.
+        private IDictionary<string, Action<string>> textRecieverList = new System.Collections.Concurrent.ConcurrentDictionary<string, Action<string>>();
 
         private Dictionary<string, Action<string>> textSenderList = new Dictionary<string, Action<string>>();
 
@@ -921,16 +923,13 @@ namespace GNSS_Monitor
             {
                 this.packetFuncList.Remove(form.Name);
             }
-            lock (this.textRecieverList)
+            if (this.textRecieverList.ContainsKey(form.Name))
             {
-                if (this.textRecieverList.ContainsKey(form.Name))
-                {
-                    this.textRecieverList.Remove(form.Name);
-                }
-                if (this.textRecieverList.ContainsKey(form.Name + "_Line"))
-                {
-                    this.textRecieverList.Remove(form.Name + "_Line");
-                }
+                this.textRecieverList.Remove(form.Name);
+            }
+            if (this.textRecieverList.ContainsKey(form.Name + "_Line"))
+            {
+                this.textRecieverList.Remove(form.Name + "_Line");
             }
             if (this.textSenderList.ContainsKey(form.Name))
             {

@@ -107,11 +107,7 @@ namespace GNSS_Monitor
                                 IsReplyDone = true;
                         }
 
-                    // Receivers are added and removed on other threads, so a copy is called.
-                    List<Action<string>> callbacks;
-                    lock (textRecieverList)
-                        callbacks = new List<Action<string>>(textRecieverList.Values);
-                    foreach (Action<string> callback in callbacks)
+                    foreach (Action<string> callback in textRecieverList.Values)
                         callback(recieveText);
 
                     // for wait response (PLAY adds and removes the keys on its own thread)
@@ -366,9 +362,9 @@ namespace GNSS_Monitor
                         // The line receiver is registered only while the modal dialog is open.
                         // Dictionary.Add throws if the key is present, so it must be removed
                         // before the next open.
-                        lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                        textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                         f.ShowDialog();
-                        lock (textRecieverList) textRecieverList.Remove(formName);
+                        textRecieverList.Remove(formName);
                     }
                 }
             }
@@ -391,16 +387,16 @@ namespace GNSS_Monitor
                     if (TargetBD == TARGET.GEN3_ES)
                         using (FirmwareDownloadGen3 f = new FirmwareDownloadGen3(this))
                         {
-                            lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                            textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                             f.ShowDialog();
-                            lock (textRecieverList) textRecieverList.Remove(formName);
+                            textRecieverList.Remove(formName);
                         }
                     else
                         using (FirmwareDownload f = new FirmwareDownload(this))
                         {
-                            lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                            textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                             f.ShowDialog();
-                            lock (textRecieverList) textRecieverList.Remove(formName);
+                            textRecieverList.Remove(formName);
                         }
                 }
             }
@@ -416,9 +412,9 @@ namespace GNSS_Monitor
             {
                 using (ForceBoot f = new ForceBoot(this))
                 {
-                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     f.ShowDialog();
-                    lock (textRecieverList) textRecieverList.Remove(formName);
+                    textRecieverList.Remove(formName);
                 }
             }
         }
@@ -447,8 +443,8 @@ namespace GNSS_Monitor
 
                 // One form feeds two text receivers, so the second needs the "_Line" suffix to
                 // keep its key distinct.
-                lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateSentence));
-                lock (textRecieverList) textRecieverList.Add(formName + "_Line", new Action<string>(f.UpdateLine));
+                textRecieverList.Add(formName, new Action<string>(f.UpdateSentence));
+                textRecieverList.Add(formName + "_Line", new Action<string>(f.UpdateLine));
                 textSenderList.Add(formName, new Action<string>(f.UpdateCmd));
                 updateNmeaObserverList.Add(formName, new Action<NMEA_Parser.Parser>(f.UpdateNMEA));
                 controlFormList.Add(formName, f);
@@ -513,7 +509,7 @@ namespace GNSS_Monitor
                 {
                     FormPVTLogSetting f = new FormPVTLogSetting(this, SendTextSerial1, null);
                     f.Show();
-                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -531,7 +527,7 @@ namespace GNSS_Monitor
                 {
                     FormSpectrumGEN2 f = new FormSpectrumGEN2(this);
                     f.Show();
-                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.ConvertSpectrumData));
+                    textRecieverList.Add(formName, new Action<string>(f.ConvertSpectrumData));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -600,7 +596,7 @@ namespace GNSS_Monitor
                 {
                     FormAssist f = new FormAssist(this, true);
                     f.Show();
-                    lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                    textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                     controlFormList.Add(formName, f);
                 }
             }
@@ -983,9 +979,9 @@ private void toolStripMenuItem_FirmwareFlashLessBoot_Click(object sender, EventA
         {
             using (FirmwareFlashLessBootGen3 f = new FirmwareFlashLessBootGen3(this))
             {
-                lock (textRecieverList) textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
+                textRecieverList.Add(formName, new Action<string>(f.UpdateLine));
                 f.ShowDialog();
-                lock (textRecieverList) textRecieverList.Remove(formName);
+                textRecieverList.Remove(formName);
             }
         }
     }
